@@ -1,0 +1,16 @@
+using Avalonia.Controls.Primitives;
+using System;
+using Avalonia.Input;
+
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Dados;
+using Solribex.Maquina.Mensagens.ModuloCapacidade.Trabalhos.Dados;
+using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.Converters;
+using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.Views.Dados;
+using Solribex.Apresentacao.Avalonia.Preview;
+
+namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View.Dados
+{
+	public partial class ApresentacaoListaDeAlarmesVeiculoGuia : UserControl<ModeloApresentacaoListaDeAlarmesVeiculoGuia, IdentidadeTrabalho, Void>
+	{
+	}
+}

@@ -1,0 +1,55 @@
+using Avalonia;
+using Avalonia.LogicalTree;
+using Avalonia.Media;
+using Avalonia.Controls;
+using Avalonia.Markup.Xaml;
+using Solribex.Apresentacao.Avalonia.Buttons;
+using Solribex.Apresentacao.Avalonia.Trees;
+using Solribex.Maquina.Mensagens.ModuloControlador.ClientesControladoras.Controladoras.Dados;
+using Solribex.Maquina.Mensagens.ModuloControlador.Direcao.Dados;
+using Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados;
+using Solribex.Maquina.Mensagens.ModuloSecao;
+using Solribex.Maquina.Mensagens.ModuloSecao.Dados;
+using Solribex.Maquina.Mensagens.ModuloUsuario.Dados;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Controlador.GrupoSensores.GrupoSensor;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Controlador.GrupoSensores.ListaGrupoSensores;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Controlador.GrupoSensores.ListaGrupoSensores.ListaSensores.CadastroListaDeSensores.CadastroSensores.Sensor;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Controlador.Sensores;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Controlador.Sensores.ListaSensores.Sensor;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Veiculo;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Controlador.GrupoSensores;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.GrupoSensores.ListaGrupoSensores.Header;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Controlador.GrupoSensores.ListaGrupoSensores.ListaSensores;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.GrupoSensores.ListaGrupoSensores.CadastroListaDeGrupoSensores;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.GrupoSensores.ListaGrupoSensores.ListaSensores.CadastroListaDeSensores.CadastroSensores;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.GrupoSensores.ListaGrupoSensores.ListaSensores.Header;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.GrupoSensores.ListaGrupoSensores.ListaSensores.CadastroListaDeSensores;
+using Solribex.Apresentacao.Avalonia;
+using System.Reactive.Subjects;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.Configuracao.Controlador.GrupoSensores;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.Configuracao.Controlador.GrupoSensores.ListaGrupoSensores;
+using Solribex.Apresentacao.Avalonia.Preview;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Veiculo;
+
+namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View.Veiculo;
+
+public partial class ApresentacaoTelaSelecaoConfiguracaoVeiculo : UserControl<ModeloApresentacaoTelaSelecaoConfiguracaoVeiculo, IdentidadeTipoControlador[], Void>
+{
+
+    /// <summary>
+    /// The XAML compiles its bindings against ModeloApresentacaoTelaSelecaoConfiguracaoVeiculo, so
+    /// renaming or removing ComandoVeiculo, ComandoSecoes, ComandoBarraDeLuz, ComandoGps or
+    /// ComandoVoltar there breaks the build instead of failing silently at run time. The layout is
+    /// drawn at a fixed 1280x800 and the Viewbox scales it to the display.
+    /// </summary>
+    public ApresentacaoTelaSelecaoConfiguracaoVeiculo ()
+    {
+
+        // Loads the tree declared in the .axaml file. Until it runs, named elements such as
+        // MainPanel and BarraStatus do not exist, so any code that touches them belongs after this
+        // call.
+        InitializeComponent ();
+
+    }
+
+}

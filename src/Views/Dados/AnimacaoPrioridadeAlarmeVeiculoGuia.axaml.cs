@@ -1,0 +1,8 @@
+using Avalonia.Markup.Xaml;
+
+namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.Views.Dados
+{
+	public partial class ApresentacaoAnimacaoPrioridadeAlarmeVeiculoGuia
+	{
+	}
+}
