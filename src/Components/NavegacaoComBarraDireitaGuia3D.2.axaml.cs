@@ -14,35 +14,22 @@ using Avalonia.Markup.Xaml.Templates;
 using Avalonia.Media;
 using Avalonia.Media.Imaging;
 using Avalonia.Threading;
-using Solribex.Apresentacao.Avalonia.Controls;
-using Solribex.Apresentacao.Avalonia.Controls.Common;
-using Solribex.Apresentacao.Avalonia.Helpers.Localization;
 using Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp;
 using Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp.Models;
-using Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp.Views;
 using Solribex.Apresentacao.Avalonia.Preview;
-using Solribex.Apresentacao.Graficos.Avalonia;
-using Solribex.Apresentacao.Mapa3DLight.Avalonia.Model;
 using Solribex.Framework.Infraestrutura;
-using Solribex.Framework.Infraestrutura.Logging;
 using Solribex.Framework.Infraestrutura.ServiceLocatorUtil;
-using Solribex.Maquina.Cadastro.Mapas.Avalonia.Controls;
 using Solribex.Maquina.Controladores.ModeloAplicacao;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.Assets;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.Enums;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.ModeloAplicacaoControlador.VeiculoGuia;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.ModuloGuia;
-using Solribex.Maquina.Embarcado.Componentes.Mensagens.Enums;
-using Solribex.Mapa.Enums;
-using Solribex.Mathematics.Model;
-using Solribex.Apresentacao.Avalonia.Helpers.Extensions;
-using Solribex.Maquina.Apresentacao.ApresentacaoAvalonia.Preview.Main.Home.Components;
 using Solribex.Presentation.View;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.Components;
 
-public partial class NavegacaoComBarraDireitaGuia3D : UserControl<ModeloApresentacaoBarraDireitaGuia3D>, INotifyPropertyChanged
+public partial class NavegacaoComBarraDireitaGuia3D : UserControl<ModeloApresentacaoBarraDireitaGuia3D, Void, Void>, INotifyPropertyChanged
 {
     #region Actions
 

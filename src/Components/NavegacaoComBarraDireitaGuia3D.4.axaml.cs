@@ -31,7 +31,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.Compo
             botao.Bind(Button.CommandProperty, new Binding("Comando"));
             // Height and Width are both 120, which keeps the button square.
             botao.Height = 120d;
-            botao.Bind(InputElement.IsEnabledProperty, new Binding("Habilitado"));
+            botao.Bind(InputElement.IsEnabledProperty, new Binding("IsEnabled"));
             botao.Bind(Visual.IsVisibleProperty, new Binding("Visivel"));
             botao.VBorderThickness = new Thickness(3d, 3d, 3d, 3d);
             botao.VCornerRadius = new CornerRadius(16d, 16d, 16d, 16d);

@@ -265,7 +265,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.Compo
         }
         #endregion Construtor
 
-        protected void OnPropertyChanged(string propertyName) =>
+        protected void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = "") =>
             this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 
         protected override void OnLoaded(RoutedEventArgs e)
@@ -460,6 +460,24 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.Compo
             this.BotoesShownMenuDireita.Add(this.ModeloApresentacao.ModeloAplicacaoControladorVeiculoGuia.IsBordaduraVisible
                 ? this.BotoesMenuDireita[this.menuDireitoIndexDictionary["OcultarBordadura"]]
                 : this.BotoesMenuDireita[this.menuDireitoIndexDictionary["MostrarBordadura"]]);
+            this.BotoesShownMenuDireita.Add(this.BotoesMenuDireita[this.menuDireitoIndexDictionary["VoltarMenuPrincipal"]]);
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Menu das bandeiras: marcar bandeira, mostrar ou ocultar as bandeiras (conforme
+        /// ExibirImagemBandeira) e voltar.
+        /// </summary>
+        private Task FuncaoBandeiraMenu()
+        {
+            this.ColunasMenuDireito = 1;
+            this.RowsMenuDireito = 4;
+
+            this.BotoesShownMenuDireita.Clear();
+            this.BotoesShownMenuDireita.Add(this.BotoesMenuDireita[this.menuDireitoIndexDictionary["MarcarBandeira"]]);
+            this.BotoesShownMenuDireita.Add(this.ModeloApresentacao.ModeloAplicacaoControladorVeiculoGuia.ExibirImagemBandeira
+                ? this.BotoesMenuDireita[this.menuDireitoIndexDictionary["OcultarBandeira"]]
+                : this.BotoesMenuDireita[this.menuDireitoIndexDictionary["MostrarBandeira"]]);
             this.BotoesShownMenuDireita.Add(this.BotoesMenuDireita[this.menuDireitoIndexDictionary["VoltarMenuPrincipal"]]);
             return Task.CompletedTask;
         }

@@ -1,39 +1,12 @@
 using Avalonia.Threading;
 using Solribex.Apresentacao.Avalonia;
 using Solribex.Apresentacao.Avalonia.Preview;
-using Solribex.Apresentacao.Avalonia.Wrapper;
-using Solribex.Apresentacao.Mapa3DLight.Avalonia.Engine;
-using Solribex.Framework.Infraestrutura.Utils;
-using Solribex.Framework.Infraestrutura.Wrappers.Analyzer;
-using Solribex.Framework.Infraestrutura.Wrappers.BitmapObject.Canvas3D;
-using Solribex.Maquina.Apresentacao.Veiculo.Configuracaos.PreviewConfiguracaos;
-using Solribex.Maquina.Cadastro.Apresentacao.Mapa.Components.Analyzer.Avalonia;
-using Solribex.Maquina.Cadastro.DominioCapacidade.Mensagens;
-using Solribex.Maquina.Cadastro.Mapas.Avalonia.Components.Canvas3DLight.AvaloniaUI;
-using Solribex.Maquina.Cadastro.Mapas.Avalonia.Components.PanelSimbolo.Canvas3D;
-using Solribex.Maquina.Cadastro.Mapas.Mensagens;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.ModuloGuia;
-using Solribex.Maquina.Controladores.Mensagens.ModuloGuia;
-using Solribex.Maquina.Embarcado.Componentes.Mensagens;
-using Solribex.Maquina.Embarcado.Componentes.Mensagens.MapaFisico.Veiculo;
-using Solribex.Maquina.Embarcado.Componentes.Mensagens.Veiculo;
-using Solribex.Mapa.Mensagens;
-using Solribex.Mapa.Mensagens.Elemento;
 using Solribex.Presentation.View;
 using System;
 using Solribex.Apresentacao.Mapa3DLight.Avalonia;
-using Solribex.Apresentacao.Graficos.Avalonia.Elementos.Mapa;
-using Solribex.Apresentacao.Graficos.Avalonia.Elementos.Borda;
-using Solribex.Apresentacao.Graficos.Avalonia.Elementos.Caminho;
-using Solribex.Apresentacao.Graficos.Avalonia.Elementos.Mapas;
-using Solribex.Apresentacao.Graficos.Avalonia.Elementos;
-using Solribex.Apresentacao.Graficos.Avalonia.Elementos.MapaSimbolo;
-using Solribex.Apresentacao.Graficos.Avalonia.Elementos.Escala;
-using Solribex.Apresentacao.Graficos.Avalonia.Elementos.Area;
 using System.ComponentModel;
 using Avalonia.Layout;
-using Solribex.Apresentacao.Graficos.Avalonia.Desenhador;
-using Solribex.Maquina.Apresentacao.Apresentacao.Components.DesenhadorDocumentoMapa.Layout;
 using Avalonia.Controls;
 using Avalonia.Controls.Primitives;
 using Avalonia.Controls.Templates;
@@ -88,6 +61,15 @@ public partial class NavegacaoComBarraDireitaGuia3D : UserControl<ModeloApresent
             // up the new counts once this raises their change.
             CalculateColumnsRows();
         }
+    }
+
+    /// <summary>
+    /// Up to four entries stand in one column of four rows; more entries take two columns.
+    /// </summary>
+    private void CalculateColumnsRows()
+    {
+        ColunasMenuDireito = BotoesShownMenuDireita.Count > 4 ? 2 : 1;
+        RowsMenuDireito = ColunasMenuDireito == 1 ? 4 : (BotoesShownMenuDireita.Count + 1) / 2;
     }
 
     /// <summary>
@@ -317,8 +299,8 @@ public partial class NavegacaoComBarraDireitaGuia3D : UserControl<ModeloApresent
         // Columns and Rows come from the nearest NavegacaoComBarraDireitaGuia3D above the panel,
         // not from the DataContext. If the panel is used outside such a control, both bindings
         // fail to resolve and the grid keeps its defaults.
-        painel.Bind(UniformGrid.ColumnsProperty, CriarVinculoAncestral("Columns"));
-        painel.Bind(UniformGrid.RowsProperty, CriarVinculoAncestral("Rows"));
+        painel.Bind(UniformGrid.ColumnsProperty, CriarVinculoAncestral("ColunasMenuDireito"));
+        painel.Bind(UniformGrid.RowsProperty, CriarVinculoAncestral("RowsMenuDireito"));
         return painel;
     }
 

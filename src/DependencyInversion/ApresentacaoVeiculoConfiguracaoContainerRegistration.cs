@@ -1,6 +1,9 @@
 using System.Collections.Generic;
 using Solribex.Infraestrutura.Dependency;
+using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.Components;
+using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View;
 using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View.Dados;
+using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View.Gps;
 using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View.ModuloGuia;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.DependencyInversion;
@@ -30,5 +33,8 @@ public class ApresentacaoVeiculoConfiguracaoContainerRegistration : ImmutableCon
         yield return CreateTransient<ApresentacaoSelecaoRelatorios>().WithAbstractions();
         yield return CreateTransient<ApresentacaoTelaSelecaoConfiguracaoVeiculo>().WithAbstractions();
         yield return CreateTransient<ApresentacaoTelaSelecaoConfiguracaoVeiculoGps>().WithAbstractions();
+        yield return CreateTransient<ApresentacaoConfiguracaoInformacoesGps>().WithAbstractions();
+        yield return CreateTransient<ApresentacaoTelaSelecaoInstalacaoVeiculo>().WithAbstractions();
+        yield return CreateTransient<NavegacaoComBarraDireitaGuia3D>().WithAbstractions();
     }
 }

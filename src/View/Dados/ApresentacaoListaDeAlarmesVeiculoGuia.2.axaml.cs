@@ -6,6 +6,9 @@ public partial class ApresentacaoListaDeAlarmesVeiculoGuia
         Solribex.Maquina.Mensagens.ModuloCapacidade.Trabalhos.Dados.IdentidadeTrabalho,
         Void>
 {
+    private static System.Action<ApresentacaoListaDeAlarmesVeiculoGuia>? bx;
+    private static readonly System.Action<System.IServiceProvider, ApresentacaoListaDeAlarmesVeiculoGuia> bz = global::Avalonia.Markup.Xaml.AvaloniaXamlLoader.Load;
+
     private static void InitializeComponentExperimental(ApresentacaoListaDeAlarmesVeiculoGuia target)
     {
         // bx, when set, replaces the normal XAML population entirely; bz runs only when bx is

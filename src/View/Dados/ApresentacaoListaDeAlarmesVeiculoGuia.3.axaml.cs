@@ -18,16 +18,6 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View.
 {
     public partial class ApresentacaoListaDeAlarmesVeiculoGuia : UserControl<ModeloApresentacaoListaDeAlarmesVeiculoGuia, IdentidadeTrabalho, Void>
     {
-        public ApresentacaoListaDeAlarmesVeiculoGuia()
-        {
-            InitializeComponent();
-        }
-
-        private void InitializeComponent()
-        {
-            AvaloniaXamlLoader.Load(this);
-        }
-
         /// <summary>
         /// Builds the column-header template in code: border, two-column grid, content presenter
         /// and sort icon.

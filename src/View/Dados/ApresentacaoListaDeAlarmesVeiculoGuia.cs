@@ -12,5 +12,12 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View.
 {
 	public partial class ApresentacaoListaDeAlarmesVeiculoGuia : UserControl<ModeloApresentacaoListaDeAlarmesVeiculoGuia, IdentidadeTrabalho, Void>
 	{
+		private void SelectingTipoAlarme_OnSelectionChanged(object? sender, Avalonia.Controls.SelectionChangedEventArgs e)
+		{
+		}
+
+		private void DataGrid_OnSorting(object? sender, Avalonia.Controls.DataGridColumnEventArgs e)
+		{
+		}
 	}
 }

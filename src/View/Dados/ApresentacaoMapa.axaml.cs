@@ -20,7 +20,6 @@ using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.Converter
 
 using Solribex.Maquina.Mensagens.ModuloCapacidade.Trabalhos.Dados;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Dados;
-using Solribex.Apresentacao.Graficos.Avalonia;
 using Solribex.Apresentacao.Mapa3DLight.Avalonia;
 
 using Avalonia.Threading;

@@ -7,15 +7,13 @@ using Avalonia.LogicalTree;
 using Avalonia.Markup.Xaml;
 using Avalonia.Threading;
 using Solribex.Apresentacao.Avalonia.Preview;
-using Solribex.Framework.Infra;
-using Solribex.Maquina.Controladores.Apresentacao.Veiculo.ModeloConfiguracaoVeiculo.Dependencies;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.Assets;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Veiculo;
 using Solribex.Presentation.View;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View.ModuloGuia;
 
-public class ApresentacaoConfiguracaoVeiculoVeiculo : UserControl<ModeloApresentacaoConfiguracaoVeiculoVeiculo, Void, Void>
+public partial class ApresentacaoConfiguracaoVeiculoVeiculo : UserControl<ModeloApresentacaoConfiguracaoVeiculoVeiculo, Void, Void>
 {
     public ApresentacaoConfiguracaoVeiculoVeiculo()
     {
@@ -54,36 +52,4 @@ public class ApresentacaoConfiguracaoVeiculoVeiculo : UserControl<ModeloApresent
     }
     #endregion
 
-    #region AvaloniaInitializeComponent
-    [SuppressMessage("ReSharper", "InvertIf")]
-    [SuppressMessage("ReSharper", "MemberCanBePrivate.Global")]
-    [SuppressMessage("ReSharper", "UnusedAutoPropertyAccessor.Global")]
-    [SuppressMessage("ReSharper", "RedundantNameQualifier")]
-    [GeneratedCode("Avalonia.Generators.NameGenerator.InitializeComponentCodeGenerator", "11.3.12.0")]
-    [ExcludeFromCodeCoverage]
-    public void InitializeComponent(bool loadXaml = true)
-    {
-        if (loadXaml)
-        {
-            AvaloniaXamlLoader.Load(this);
-        }
-
-        var nameScope = this.FindNameScope();
-        BarraStatus = nameScope?.Find<Solribex.Apresentacao.Avalonia.Headers.VHeader>("BarraStatus");
-        SalvarPopUp = nameScope?.Find<Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp.DialogHost>("SalvarPopUp");
-        ErroPopUp = nameScope?.Find<Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp.DialogHost>("ErroPopUp");
-        VoltarButton = nameScope?.Find<Solribex.Apresentacao.Avalonia.Buttons.VButton>("VoltarButton");
-        BotaoSalvar = nameScope?.Find<Solribex.Apresentacao.Avalonia.Buttons.VButton>("BotaoSalvar");
-    }
-    [GeneratedCode("Avalonia.Generators.NameGenerator.InitializeComponentCodeGenerator", "11.3.12.0")]
-    internal global::Solribex.Apresentacao.Avalonia.Headers.VHeader BarraStatus;
-    [GeneratedCode("Avalonia.Generators.NameGenerator.InitializeComponentCodeGenerator", "11.3.12.0")]
-    internal global::Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp.DialogHost SalvarPopUp;
-    [GeneratedCode("Avalonia.Generators.NameGenerator.InitializeComponentCodeGenerator", "11.3.12.0")]
-    internal global::Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp.DialogHost ErroPopUp;
-    [GeneratedCode("Avalonia.Generators.NameGenerator.InitializeComponentCodeGenerator", "11.3.12.0")]
-    internal global::Solribex.Apresentacao.Avalonia.Buttons.VButton VoltarButton;
-    [GeneratedCode("Avalonia.Generators.NameGenerator.InitializeComponentCodeGenerator", "11.3.12.0")]
-    internal global::Solribex.Apresentacao.Avalonia.Buttons.VButton BotaoSalvar;
-    #endregion
 }

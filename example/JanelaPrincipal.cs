@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using Avalonia.Controls;
+using Avalonia.Layout;
+using Avalonia.Media;
+using Microsoft.Extensions.DependencyInjection;
+using Solribex.Apresentacao.Avalonia.Preview;
+using Solribex.Framework.Infraestrutura.ServiceLocatorUtil;
+using Solribex.Maquina.Controlador;
+using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.DependencyInversion;
+using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.ModuloGuia;
+using Solribex.Maquina.Dados;
+using Solribex.Maquina.Trabalhos;
+
+namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Exemplo;
+
+/// <summary>
+/// A janela do programa hospedeiro: monta o contêiner, mostra uma tela e faz as trocas de tela
+/// que os modelos pedem.
+/// </summary>
+public class JanelaPrincipal : Window, IServicoNavegacao
+{
+    private readonly Stack<Control> telas = new();
+    private readonly ContentControl conteudo = new();
+    private readonly TextBlock aviso = new() { Foreground = Brushes.Orange, FontSize = 18, Margin = new(8), IsVisible = false, HorizontalAlignment = HorizontalAlignment.Center };
+
+    public JanelaPrincipal(string caminhoDados)
+    {
+        Title = "Veículo";
+        Width = 1280;
+        Height = 800;
+        Background = Brushes.Black;
+        var painel = new DockPanel();
+        DockPanel.SetDock(aviso, Dock.Top);
+        painel.Children.Add(aviso);
+        painel.Children.Add(conteudo);
+        Content = painel;
+
+        var dados = DadosExemplo.Carregar(caminhoDados);
+        var servicos = new ServiceCollection();
+        servicos.AddSingleton(dados.CriarControlador());
+        servicos.AddSingleton(dados.Trabalhos);
+        servicos.AddSingleton<IServicoNavegacao>(this);
+        new ModeloAplicacaoVeiculoContainerRegistration().Registrar(servicos);
+        new ModeloApresentacaoVeiculoContainerRegistration().Registrar(servicos);
+        new ApresentacaoVeiculoConfiguracaoContainerRegistration().Registrar(servicos);
+        Servicos = servicos.BuildServiceProvider();
+        ServiceLocator.Atual = Servicos;
+    }
+
+    public IServiceProvider Servicos { get; }
+
+    /// <summary>A tela mostrada agora.</summary>
+    public Control? TelaAtual => telas.Count > 0 ? telas.Peek() : null;
+
+    /// <summary>O nome da última tela pedida que é do programa principal, e não deste módulo.</summary>
+    public string? TelaExterna { get; private set; }
+
+    public static JanelaPrincipal Criar(TelasVeiculoGuia tela, string caminhoDados)
+    {
+        var janela = new JanelaPrincipal(caminhoDados);
+        janela.Abrir(tela);
+        return janela;
+    }
+
+    /// <summary>Abre a tela que o valor de TelasVeiculoGuia nomeia.</summary>
+    public void Abrir(TelasVeiculoGuia tela)
+    {
+        switch (tela)
+        {
+            case TelasVeiculoGuia.TelaApresentacaoConfiguracaoGuia:
+                Navegar<ModeloApresentacaoTelaSelecaoInstalacaoVeiculo>(Servicos.GetRequiredService<ControladorVeiculo>().TiposControlador);
+                break;
+            case TelasVeiculoGuia.TelaApresentacaoNavegacaoGuiaMapa3D:
+                Navegar<ModeloApresentacaoBarraDireitaGuia3D>();
+                break;
+            default:
+                NavegarPorNome(tela.ToString());
+                break;
+        }
+    }
+
+    public void Navegar<TModelo>(object? parametro = null)
+    {
+        var tela = (Control)Servicos.GetRequiredService<ITela<TModelo>>();
+        ((ITela)tela).Abrir(parametro);
+        telas.Push(tela);
+        Mostrar();
+    }
+
+    /// <summary>Este exemplo só tem as telas do módulo: avisa e fica na tela atual.</summary>
+    public void NavegarPorNome(string nomeTela, object? parametro = null)
+    {
+        TelaExterna = nomeTela;
+        aviso.Text = $"A tela \"{nomeTela}\" é do programa principal e não está neste exemplo.";
+        aviso.IsVisible = true;
+    }
+
+    /// <summary>Volta à tela anterior, com seu estado; na primeira tela, fica nela.</summary>
+    public void Voltar()
+    {
+        if (telas.Count > 1)
+        {
+            telas.Pop();
+            Mostrar();
+        }
+    }
+
+    private void Mostrar()
+    {
+        aviso.IsVisible = false;
+        conteudo.Content = telas.Peek();
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+using System.IO;
+using System.Linq;
+using Avalonia;
+using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View;
+
+namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Exemplo;
+
+/// <summary>
+/// Uso: Exemplo [TelaApresentacaoConfiguracaoGuia|TelaApresentacaoNavegacaoGuiaMapa3D] [dados.json]
+/// </summary>
+public static class Program
+{
+    public static TelasVeiculoGuia Tela { get; private set; } = TelasVeiculoGuia.TelaApresentacaoConfiguracaoGuia;
+
+    public static string CaminhoDados { get; private set; } = Path.Combine(AppContext.BaseDirectory, "dados-exemplo.json");
+
+    [STAThread]
+    public static void Main(string[] args)
+    {
+        foreach (var argumento in args)
+        {
+            if (Enum.TryParse<TelasVeiculoGuia>(argumento, out var tela))
+            {
+                Tela = tela;
+            }
+            else
+            {
+                CaminhoDados = Path.GetFullPath(argumento);
+            }
+        }
+
+        BuildAvaloniaApp().StartWithClassicDesktopLifetime(args.Take(0).ToArray());
+    }
+
+    public static AppBuilder BuildAvaloniaApp() => AppBuilder.Configure<App>().UsePlatformDetect().LogToTrace();
+}
