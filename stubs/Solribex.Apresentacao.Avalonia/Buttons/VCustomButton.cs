@@ -2,6 +2,8 @@
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Primitives;
+using Avalonia.Controls.Shapes;
+using Avalonia.Controls.Templates;
 using Avalonia.Layout;
 using Avalonia.Media;
 
@@ -28,7 +30,7 @@ public class VCustomButton : Button
     }
 
     public static readonly StyledProperty<FontWeight> VFontWeightProperty =
-        AvaloniaProperty.Register<VCustomButton, FontWeight>(nameof(VFontWeight));
+        AvaloniaProperty.Register<VCustomButton, FontWeight>(nameof(VFontWeight), FontWeight.Normal);
 
     public FontWeight VFontWeight
     {
@@ -46,7 +48,7 @@ public class VCustomButton : Button
     }
 
     public static readonly StyledProperty<IBrush?> VIconNormalForegroundProperty =
-        AvaloniaProperty.Register<VCustomButton, IBrush?>(nameof(VIconNormalForeground));
+        AvaloniaProperty.Register<VCustomButton, IBrush?>(nameof(VIconNormalForeground), Brushes.White);
 
     public IBrush? VIconNormalForeground
     {
@@ -100,7 +102,7 @@ public class VCustomButton : Button
     }
 
     public static readonly StyledProperty<IBrush?> VNormalTextForegroundProperty =
-        AvaloniaProperty.Register<VCustomButton, IBrush?>(nameof(VNormalTextForeground));
+        AvaloniaProperty.Register<VCustomButton, IBrush?>(nameof(VNormalTextForeground), Brushes.White);
 
     public IBrush? VNormalTextForeground
     {
@@ -190,11 +192,54 @@ public class VCustomButton : Button
     }
 
     public static readonly StyledProperty<VerticalAlignment> VTextVerticalAlignmentProperty =
-        AvaloniaProperty.Register<VCustomButton, VerticalAlignment>(nameof(VTextVerticalAlignment));
+        AvaloniaProperty.Register<VCustomButton, VerticalAlignment>(nameof(VTextVerticalAlignment), VerticalAlignment.Center);
 
     public VerticalAlignment VTextVerticalAlignment
     {
         get => GetValue(VTextVerticalAlignmentProperty);
         set => SetValue(VTextVerticalAlignmentProperty, value);
+    }
+
+    // Icon centred; text centred across, placed down by VTextVerticalAlignment and VTextMargin.
+    private readonly Border moldura = new();
+    private readonly Path icone = new() { HorizontalAlignment = HorizontalAlignment.Center, VerticalAlignment = VerticalAlignment.Center };
+    private readonly TextBlock texto = new() { HorizontalAlignment = HorizontalAlignment.Center, TextWrapping = TextWrapping.Wrap, TextAlignment = TextAlignment.Center };
+
+    public VCustomButton()
+    {
+        moldura.Child = new Grid { Children = { icone, texto } };
+        Template = new FuncControlTemplate<VCustomButton>((_, _) => moldura);
+        Atualizar();
+    }
+
+    protected override void OnPropertyChanged(AvaloniaPropertyChangedEventArgs change)
+    {
+        base.OnPropertyChanged(change);
+        if (change.Property.OwnerType == typeof(VCustomButton) || change.Property == IsPressedProperty
+            || change.Property == IsPointerOverProperty || change.Property == IsEffectivelyEnabledProperty
+            || change.Property == CornerRadiusProperty || change.Property == PaddingProperty)
+        {
+            Atualizar();
+        }
+    }
+
+    private void Atualizar()
+    {
+        var p = IsPressed;
+        var s = !p && IsPointerOver;
+        moldura.Background = (p ? VPressedBackground : s ? VPointeroverBackground ?? VNormalBackground : VNormalBackground) ?? Brushes.Transparent;
+        moldura.BorderBrush = p ? VPressedBorderBrush ?? VNormalBorderBrush : VNormalBorderBrush;
+        moldura.BorderThickness = VBorderThickness;
+        moldura.CornerRadius = CornerRadius;
+        moldura.Padding = Padding;
+        moldura.Opacity = IsEffectivelyEnabled ? 1 : 0.5;
+        VButton.MostrarIcone(icone, p ? VPressedIcon ?? VNormalIcon : VNormalIcon,
+            p ? VIconPressedForeground ?? VIconNormalForeground : s ? VPointeroverIconForeground ?? VIconNormalForeground : VIconNormalForeground,
+            VIconWidth, VIconHeight);
+        VButton.MostrarTexto(texto, VText,
+            p ? VPressedTextForeground ?? VNormalTextForeground : s ? VPointoverTextForeground ?? VNormalTextForeground : VNormalTextForeground,
+            VFontSize, VFontWeight);
+        texto.Margin = VTextMargin;
+        texto.VerticalAlignment = VTextVerticalAlignment;
     }
 }
