@@ -2,6 +2,8 @@
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Primitives;
+using Avalonia.Controls.Presenters;
+using Avalonia.Controls.Templates;
 using Avalonia.Layout;
 using Avalonia.Media;
 
@@ -28,7 +30,7 @@ public class TextBlockCard : TemplatedControl
     }
 
     public static readonly StyledProperty<IBrush?> ForegroundContentCardProperty =
-        AvaloniaProperty.Register<TextBlockCard, IBrush?>(nameof(ForegroundContentCard));
+        AvaloniaProperty.Register<TextBlockCard, IBrush?>(nameof(ForegroundContentCard), Brushes.White);
 
     public IBrush? ForegroundContentCard
     {
@@ -37,7 +39,7 @@ public class TextBlockCard : TemplatedControl
     }
 
     public static readonly StyledProperty<IBrush?> ForegroundTitleCardProperty =
-        AvaloniaProperty.Register<TextBlockCard, IBrush?>(nameof(ForegroundTitleCard));
+        AvaloniaProperty.Register<TextBlockCard, IBrush?>(nameof(ForegroundTitleCard), Brushes.White);
 
     public IBrush? ForegroundTitleCard
     {
@@ -46,7 +48,7 @@ public class TextBlockCard : TemplatedControl
     }
 
     public static readonly StyledProperty<double> SizeFontCardProperty =
-        AvaloniaProperty.Register<TextBlockCard, double>(nameof(SizeFontCard));
+        AvaloniaProperty.Register<TextBlockCard, double>(nameof(SizeFontCard), 16);
 
     public double SizeFontCard
     {
@@ -61,5 +63,34 @@ public class TextBlockCard : TemplatedControl
     {
         get => GetValue(TitleCardProperty);
         set => SetValue(TitleCardProperty, value);
+    }
+
+    public TextBlockCard()
+    {
+        Template = new FuncControlTemplate<TextBlockCard>((c, _) => new Border
+        {
+            Padding = new Thickness(12, 8),
+            [!Border.BackgroundProperty] = c[!BackgroundCardProperty],
+            [!Border.CornerRadiusProperty] = c[!CornerRadiusProperty],
+            Child = new StackPanel
+            {
+                Children =
+                {
+                    new TextBlock
+                    {
+                        TextWrapping = TextWrapping.Wrap,
+                        [!TextBlock.TextProperty] = c[!TitleCardProperty],
+                        [!TextBlock.ForegroundProperty] = c[!ForegroundTitleCardProperty],
+                        [!TextBlock.FontSizeProperty] = c[!SizeFontCardProperty],
+                    },
+                    new ContentPresenter
+                    {
+                        [!ContentPresenter.ContentProperty] = c[!ContentCardProperty],
+                        [!ContentPresenter.ForegroundProperty] = c[!ForegroundContentCardProperty],
+                        [!ContentPresenter.FontSizeProperty] = c[!SizeFontCardProperty],
+                    },
+                },
+            },
+        });
     }
 }

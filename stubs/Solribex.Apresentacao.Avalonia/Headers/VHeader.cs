@@ -2,6 +2,7 @@
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Primitives;
+using Avalonia.Controls.Templates;
 using Avalonia.Layout;
 using Avalonia.Media;
 
@@ -91,7 +92,7 @@ public class VHeader : TemplatedControl
     }
 
     public static readonly StyledProperty<double> VHeaderHeightProperty =
-        AvaloniaProperty.Register<VHeader, double>(nameof(VHeaderHeight));
+        AvaloniaProperty.Register<VHeader, double>(nameof(VHeaderHeight), double.NaN);
 
     public double VHeaderHeight
     {
@@ -127,7 +128,7 @@ public class VHeader : TemplatedControl
     }
 
     public static readonly StyledProperty<double> VTextsFontSizeProperty =
-        AvaloniaProperty.Register<VHeader, double>(nameof(VTextsFontSize));
+        AvaloniaProperty.Register<VHeader, double>(nameof(VTextsFontSize), 24);
 
     public double VTextsFontSize
     {
@@ -136,7 +137,7 @@ public class VHeader : TemplatedControl
     }
 
     public static readonly StyledProperty<FontWeight> VTextsFontWeightProperty =
-        AvaloniaProperty.Register<VHeader, FontWeight>(nameof(VTextsFontWeight));
+        AvaloniaProperty.Register<VHeader, FontWeight>(nameof(VTextsFontWeight), FontWeight.Normal);
 
     public FontWeight VTextsFontWeight
     {
@@ -160,5 +161,31 @@ public class VHeader : TemplatedControl
     {
         get => GetValue(VTextsWidthProperty);
         set => SetValue(VTextsWidthProperty, value);
+    }
+
+    // Only the bar and its first text are drawn; the other properties are kept for the markup.
+    private readonly TextBlock primeiroTexto = new() { Margin = new Thickness(24, 0), VerticalAlignment = VerticalAlignment.Center, Foreground = Brushes.White };
+
+    public VHeader()
+    {
+        primeiroTexto.Bind(TextBlock.TextProperty, this.GetObservable(VFirstTextProperty));
+        primeiroTexto.Bind(IsVisibleProperty, this.GetObservable(VIsFirstTextVisibleProperty));
+        primeiroTexto.Bind(TextBlock.FontSizeProperty, this.GetObservable(VTextsFontSizeProperty));
+        primeiroTexto.Bind(TextBlock.FontWeightProperty, this.GetObservable(VTextsFontWeightProperty));
+        Template = new FuncControlTemplate<VHeader>((h, _) => new Border
+        {
+            [!HeightProperty] = h[!VHeaderHeightProperty],
+            [!Border.BackgroundProperty] = h[!VHeaderBackgroundProperty],
+            Child = primeiroTexto,
+        });
+    }
+
+    protected override void OnPropertyChanged(AvaloniaPropertyChangedEventArgs change)
+    {
+        base.OnPropertyChanged(change);
+        if (change.Property == VFirstTextForegroundProperty || change.Property == VTextsForegroundProperty)
+        {
+            primeiroTexto.Foreground = VFirstTextForeground ?? VTextsForeground ?? Brushes.White;
+        }
     }
 }
