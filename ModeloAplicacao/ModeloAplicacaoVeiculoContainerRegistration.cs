@@ -16,6 +16,7 @@ namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo
         private static IEnumerable<ContainerRegistration> GetRegistrations()
         {
             yield return CreateSingleton<ModeloAplicacaoControladorVeiculoGuia>();
+            yield return CreateSingleton<ModeloAplicacaoConfiguracaoVeiculo>();
         }
     }
 }

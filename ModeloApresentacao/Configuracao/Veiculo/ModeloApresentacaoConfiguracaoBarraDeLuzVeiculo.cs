@@ -1,28 +1,86 @@
+using System.Threading.Tasks;
 using System.Windows.Input;
 using Solribex.Apresentacao.Avalonia;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.ModeloAplicacao;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Veiculo
 {
-    public class ModeloApresentacaoConfiguracaoBarraDeLuzVeiculo : Notificador
+    /// <summary>
+    /// Distância entre os leds e de realinhamento da barra de luz, lidas do controlador e gravadas nele.
+    /// </summary>
+    public class ModeloApresentacaoConfiguracaoBarraDeLuzVeiculo : Notificador, IModeloTela<Void>
     {
+        private readonly ModeloAplicacaoConfiguracaoVeiculo configuracao;
         private int distanciaEntreLeds;
         private int distanciaRealinhamento;
         private bool podeSalvar;
 
-        public ModeloApresentacaoConfiguracaoBarraDeLuzVeiculo(IServicoNavegacao navegacao)
+        public ModeloApresentacaoConfiguracaoBarraDeLuzVeiculo(IServicoNavegacao navegacao, ModeloAplicacaoConfiguracaoVeiculo configuracao)
         {
+            this.configuracao = configuracao;
             VoltarCommand = new SynchronizedCommand(navegacao.Voltar);
-            SalvarCommand = new SynchronizedCommand(() => { });
+            SalvarCommand = new SynchronizedCommand(Salvar);
         }
 
-        public int DistanciaEntreLeds { get => distanciaEntreLeds; set => Definir(ref distanciaEntreLeds, value); }
-        public int DistanciaRealinhamento { get => distanciaRealinhamento; set => Definir(ref distanciaRealinhamento, value); }
+        public int DistanciaEntreLeds
+        {
+            get => distanciaEntreLeds;
+            set
+            {
+                if (Definir(ref distanciaEntreLeds, value))
+                {
+                    PodeSalvar = true;
+                }
+            }
+        }
+
+        public int DistanciaRealinhamento
+        {
+            get => distanciaRealinhamento;
+            set
+            {
+                if (Definir(ref distanciaRealinhamento, value))
+                {
+                    PodeSalvar = true;
+                }
+            }
+        }
+
         public bool PodeSalvar { get => podeSalvar; set => Definir(ref podeSalvar, value); }
         public ICommand SalvarCommand { get; }
         public ICommand VoltarCommand { get; }
         public ICommand? ShowPopUpSalvar { get; set; }
         public ICommand? ShowPopUpErro { get; set; }
+
+        public void Abrir(Void parametro)
+        {
+            var atual = configuracao.Configuracao;
+            DistanciaEntreLeds = atual.DistanciaEntreLeds;
+            DistanciaRealinhamento = atual.DistanciaRealinhamento;
+            PodeSalvar = false;
+        }
+
+        /// <summary>Grava as duas distâncias e mostra o pop-up de sucesso, ou o de erro quando o controlador recusa.</summary>
+        private async Task Salvar()
+        {
+            var entreLeds = DistanciaEntreLeds;
+            var realinhamento = DistanciaRealinhamento;
+            var aceitas = await configuracao.Gravar(c =>
+            {
+                c.DistanciaEntreLeds = entreLeds;
+                c.DistanciaRealinhamento = realinhamento;
+            });
+            if (aceitas)
+            {
+                PodeSalvar = false;
+                ShowPopUpSalvar?.Execute(null);
+            }
+            else
+            {
+                ShowPopUpErro?.Execute(null);
+            }
+        }
     }
 }

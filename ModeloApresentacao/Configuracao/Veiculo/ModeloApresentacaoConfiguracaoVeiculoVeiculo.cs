@@ -3,25 +3,77 @@ using System.Windows.Input;
 using Solribex.Apresentacao.Avalonia;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.ModeloAplicacao;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Veiculo
 {
-    public class ModeloApresentacaoConfiguracaoVeiculoVeiculo : Notificador
+    /// <summary>
+    /// Velocidades máxima e mínima do veículo, lidas do controlador e gravadas nele.
+    /// </summary>
+    public class ModeloApresentacaoConfiguracaoVeiculoVeiculo : Notificador, IModeloTela<Void>
     {
+        private readonly ModeloAplicacaoConfiguracaoVeiculo configuracao;
         private int velocidadeMaxima;
         private int velocidadeMinima;
         private bool salvarHabilitado;
 
-        public ModeloApresentacaoConfiguracaoVeiculoVeiculo(IServicoNavegacao navegacao)
+        public ModeloApresentacaoConfiguracaoVeiculoVeiculo(IServicoNavegacao navegacao, ModeloAplicacaoConfiguracaoVeiculo configuracao)
         {
+            this.configuracao = configuracao;
             VoltarCommand = new SynchronizedCommand(navegacao.Voltar);
         }
 
-        public int VelocidadeMaxima { get => velocidadeMaxima; set => Definir(ref velocidadeMaxima, value); }
-        public int VelocidadeMinima { get => velocidadeMinima; set => Definir(ref velocidadeMinima, value); }
+        public int VelocidadeMaxima
+        {
+            get => velocidadeMaxima;
+            set
+            {
+                if (Definir(ref velocidadeMaxima, value))
+                {
+                    SalvarHabilitado = true;
+                }
+            }
+        }
+
+        public int VelocidadeMinima
+        {
+            get => velocidadeMinima;
+            set
+            {
+                if (Definir(ref velocidadeMinima, value))
+                {
+                    SalvarHabilitado = true;
+                }
+            }
+        }
+
         public bool SalvarHabilitado { get => salvarHabilitado; set => Definir(ref salvarHabilitado, value); }
         public ICommand VoltarCommand { get; }
 
-        public Task<bool> SalvarParametros() => Task.FromResult(false);
+        public void Abrir(Void parametro)
+        {
+            var atual = configuracao.Configuracao;
+            VelocidadeMaxima = atual.VelocidadeMaxima;
+            VelocidadeMinima = atual.VelocidadeMinima;
+            SalvarHabilitado = false;
+        }
+
+        /// <summary>Grava as duas velocidades no controlador; devolve se ele as aceitou.</summary>
+        public async Task<bool> SalvarParametros()
+        {
+            var maxima = VelocidadeMaxima;
+            var minima = VelocidadeMinima;
+            var aceitas = await configuracao.Gravar(c =>
+            {
+                c.VelocidadeMaxima = maxima;
+                c.VelocidadeMinima = minima;
+            });
+            if (aceitas)
+            {
+                SalvarHabilitado = false;
+            }
+
+            return aceitas;
+        }
     }
 }
