@@ -52,11 +52,20 @@ namespace Solribex.Maquina.Controlador
         private StatusControlador? statusControlador;
         private Posicao posicao = new(0, 0, 0);
         private ConfiguracaoControlador configuracao = new();
+        private bool conectado = true;
 
         public event PropertyChangedEventHandler? PropertyChanged;
 
         /// <summary>A controller that is not connected takes no settings.</summary>
-        public bool Conectado { get; set; } = true;
+        public bool Conectado
+        {
+            get => conectado;
+            set
+            {
+                conectado = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Conectado)));
+            }
+        }
 
         public IdentidadeTipoControlador[] TiposControlador { get; set; } = Array.Empty<IdentidadeTipoControlador>();
 
