@@ -1,6 +1,11 @@
 using System.IO;
+using System.Linq;
 using Avalonia;
+using Avalonia.Controls;
 using Avalonia.Headless;
+using Avalonia.Input;
+using Avalonia.Threading;
+using Avalonia.VisualTree;
 using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View;
 using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Exemplo;
 
@@ -19,7 +24,19 @@ public static class AplicacaoTeste
     {
         var janela = JanelaPrincipal.Criar(tela, caminhoDados ?? Path.Combine(System.AppContext.BaseDirectory, "dados-exemplo.json"));
         janela.Show();
-        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+        Dispatcher.UIThread.RunJobs();
         return janela;
+    }
+
+    /// <summary>Clicks, through the window's input, the button of the current screen that shows this text.</summary>
+    public static void Clicar(this JanelaPrincipal janela, string texto)
+    {
+        janela.UpdateLayout();
+        var botao = janela.TelaAtual!.GetVisualDescendants().OfType<Button>()
+            .First(b => b.IsEffectivelyVisible && b.GetVisualDescendants().OfType<TextBlock>().Any(t => t.Text == texto));
+        var centro = botao.TranslatePoint(new Point(botao.Bounds.Width / 2, botao.Bounds.Height / 2), janela)!.Value;
+        janela.MouseDown(centro, MouseButton.Left);
+        janela.MouseUp(centro, MouseButton.Left);
+        Dispatcher.UIThread.RunJobs();
     }
 }

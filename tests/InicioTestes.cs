@@ -29,6 +29,19 @@ public class InicioTestes
             Assert.NotNull(tela.Modelo);
             Assert.IsAssignableFrom(tela.TipoModelo, tela.Modelo);
             Assert.Same(tela.Modelo, ((Control)tela).DataContext);
+
+            var janelaTela = new Window { Width = 1280, Height = 800, Content = tela };
+            janelaTela.Show();
+            janelaTela.UpdateLayout();
+            Assert.True(((Control)tela).Bounds.Width > 0, tipo.Name);
+            var cabecalho = ((Control)tela).GetVisualDescendants().OfType<VHeader>().FirstOrDefault();
+            if (cabecalho != null)
+            {
+                Assert.False(string.IsNullOrEmpty(cabecalho.VFirstText), tipo.Name);
+                Assert.Contains(cabecalho.GetVisualDescendants().OfType<TextBlock>(), t => t.Text == cabecalho.VFirstText && t.IsEffectivelyVisible);
+            }
+
+            janelaTela.Close();
         }
     }
 }
