@@ -9,6 +9,7 @@ using Avalonia.VisualTree;
 using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View;
 using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Exemplo;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 [assembly: AvaloniaTestApplication(typeof(Solribex.Maquina.Controladores.Apresentacao.Veiculo.Testes.AplicacaoTeste))]
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Testes;

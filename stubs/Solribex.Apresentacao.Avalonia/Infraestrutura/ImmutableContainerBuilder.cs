@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Extensions.DependencyInjection;
+using Solribex.Framework.Infraestrutura.ServiceLocatorUtil;
 
 namespace Solribex.Infraestrutura.Dependency
 {
@@ -34,7 +35,7 @@ namespace Solribex.Infraestrutura.Dependency
 
         internal void Registrar(IServiceCollection servicos)
         {
-            servicos.Add(new ServiceDescriptor(Tipo, Tipo, TempoDeVida));
+            servicos.Add(new ServiceDescriptor(Tipo, sp => ServiceLocator.Criar(sp, Tipo), TempoDeVida));
             foreach (var abstracao in abstracoes.Distinct())
             {
                 servicos.Add(new ServiceDescriptor(abstracao, sp => sp.GetRequiredService(Tipo), TempoDeVida));

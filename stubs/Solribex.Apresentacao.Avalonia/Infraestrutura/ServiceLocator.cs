@@ -6,8 +6,26 @@ namespace Solribex.Framework.Infraestrutura.ServiceLocatorUtil
 {
     public static class ServiceLocator
     {
+        [ThreadStatic]
+        private static IServiceProvider? emCriacao;
+
         public static IServiceProvider? Atual { get; set; }
 
-        public static T? Resolver<T>() where T : class => Atual?.GetService<T>();
+        /// <summary>While the container creates a type, what that type resolves comes from the same container.</summary>
+        public static object Criar(IServiceProvider servicos, Type tipo)
+        {
+            var anterior = emCriacao;
+            emCriacao = servicos;
+            try
+            {
+                return ActivatorUtilities.CreateInstance(servicos, tipo);
+            }
+            finally
+            {
+                emCriacao = anterior;
+            }
+        }
+
+        public static T? Resolver<T>() where T : class => (emCriacao ?? Atual)?.GetService<T>();
     }
 }
