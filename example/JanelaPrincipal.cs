@@ -39,6 +39,8 @@ public class JanelaPrincipal : Window, IServicoNavegacao
         painel.Children.Add(aviso);
         painel.Children.Add(conteudo);
         Content = painel;
+        // A tecla Esc é o voltar do programa, também nas telas sem botão Voltar.
+        KeyDown += (_, e) => { if (e.Key == Avalonia.Input.Key.Escape) Voltar(); };
 
         var dados = DadosExemplo.Carregar(caminhoDados);
         var servicos = new ServiceCollection();
