@@ -64,6 +64,7 @@ namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.Assets
         public static string Sucesso => "Sucesso";
         public static string TempoParado => "Tempo parado";
         public static string TerminarCriacaoBordadura => "Terminar criação de bordadura";
+        public static string TodosOsTipos => "Todos os tipos";
         public static string Trabalho => "Trabalho";
         public static string Veiculo => "Veículo";
         public static string VelMaxima => "Vel. máxima";

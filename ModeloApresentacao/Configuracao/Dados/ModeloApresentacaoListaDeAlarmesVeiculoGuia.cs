@@ -1,29 +1,69 @@
+using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows.Input;
 using Solribex.Apresentacao.Avalonia;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.ModeloAplicacao;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.Assets;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Trabalhos.Dados;
 using Solribex.Maquina.Mensagens.ModuloCapacidade.Trabalhos.Dados;
+using Solribex.Maquina.Trabalhos;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Dados
 {
+    /// <summary>
+    /// Alarmes de um trabalho, filtrados por tipo, ordenados por uma coluna e mostrados por página.
+    /// </summary>
     public class ModeloApresentacaoListaDeAlarmesVeiculoGuia : Notificador, IModeloTela<IdentidadeTrabalho>
     {
-        public ModeloApresentacaoListaDeAlarmesVeiculoGuia(IServicoNavegacao navegacao)
+        // A grade da tela tem altura máxima 550; o cabeçalho e cada linha (a célula de prioridade)
+        // têm 75: cabem 6 linhas.
+        public const int AlarmesPorPagina = 6;
+
+        private readonly RepositorioTrabalhos trabalhos;
+        private List<AlarmeGuia> alarmes = new();
+        private List<AlarmeGuia> filtrados = new();
+        private string? tipoAlarmeSelected;
+        private string? colunaOrdenada;
+        private bool decrescente;
+        private int paginaAtual;
+        private int totalPaginaAlarmesGuia;
+
+        public ModeloApresentacaoListaDeAlarmesVeiculoGuia(IServicoNavegacao navegacao, RepositorioTrabalhos trabalhos)
         {
+            this.trabalhos = trabalhos;
             VoltarPaginaAnteriorCommand = new SynchronizedCommand(navegacao.Voltar);
-            PrimeiraPaginaAlarmesCommand = new SynchronizedCommand(() => { });
-            AnteriorPaginaAlarmesCommand = new SynchronizedCommand(() => { });
-            ProximaPaginaAlarmesCommand = new SynchronizedCommand(() => { });
-            UltimaPaginaAlarmesCommand = new SynchronizedCommand(() => { });
+            PrimeiraPaginaAlarmesCommand = new SynchronizedCommand(() => MostrarPagina(1));
+            AnteriorPaginaAlarmesCommand = new SynchronizedCommand(() => MostrarPagina(PaginaAtual - 1));
+            ProximaPaginaAlarmesCommand = new SynchronizedCommand(() => MostrarPagina(PaginaAtual + 1));
+            UltimaPaginaAlarmesCommand = new SynchronizedCommand(() => MostrarPagina(TotalPaginaAlarmesGuia));
         }
 
+        /// <summary>Todos os tipos, e depois cada tipo de alarme do trabalho.</summary>
         public ObservableCollection<string> Opcoes { get; } = new();
-        public string? TipoAlarmeSelected { get; set; }
+
+        /// <summary>O tipo mostrado; nulo ou a primeira opção mostram todos. A página fica onde pode.</summary>
+        public string? TipoAlarmeSelected
+        {
+            get => tipoAlarmeSelected;
+            set
+            {
+                if (Definir(ref tipoAlarmeSelected, value))
+                {
+                    Filtrar();
+                }
+            }
+        }
+
         public ObservableCollection<AlarmeGuia> ListaAlarmesGuia { get; } = new();
-        public int PaginaAtual { get; set; }
-        public int TotalPaginaAlarmesGuia { get; set; }
+
+        /// <summary>De 1 ao total; 0 quando nenhum alarme passa no filtro.</summary>
+        public int PaginaAtual { get => paginaAtual; private set => Definir(ref paginaAtual, value); }
+
+        public int TotalPaginaAlarmesGuia { get => totalPaginaAlarmesGuia; private set => Definir(ref totalPaginaAlarmesGuia, value); }
+
         public ICommand PrimeiraPaginaAlarmesCommand { get; }
         public ICommand AnteriorPaginaAlarmesCommand { get; }
         public ICommand ProximaPaginaAlarmesCommand { get; }
@@ -32,6 +72,76 @@ namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.
 
         public void Abrir(IdentidadeTrabalho parametro)
         {
+            alarmes = (trabalhos.Obter(parametro)?.Alarmes ?? new List<AlarmeTrabalho>())
+                .Select(a => new AlarmeGuia
+                {
+                    Nome = a.Nome,
+                    Tipo = a.Tipo,
+                    Date = DateOnly.FromDateTime(a.DataHora),
+                    Time = TimeOnly.FromDateTime(a.DataHora),
+                    Prioridade = a.Prioridade,
+                })
+                .ToList();
+            Opcoes.Clear();
+            Opcoes.Add(StringsVeiculo.TodosOsTipos);
+            foreach (var tipo in alarmes.Select(a => a.Tipo).Distinct())
+            {
+                Opcoes.Add(tipo);
+            }
+
+            colunaOrdenada = null;
+            tipoAlarmeSelected = null;
+            OnPropertyChanged(nameof(TipoAlarmeSelected));
+            PaginaAtual = 1;
+            Filtrar();
+        }
+
+        /// <summary>
+        /// Ordena todos os alarmes filtrados pela propriedade de AlarmeGuia que a coluna nomeia e volta
+        /// à página 1; a mesma coluna outra vez inverte a ordem. Um nome sem propriedade não ordena.
+        /// </summary>
+        public void Ordenar(string coluna)
+        {
+            if (typeof(AlarmeGuia).GetProperty(coluna) == null)
+            {
+                return;
+            }
+
+            decrescente = coluna == colunaOrdenada && !decrescente;
+            colunaOrdenada = coluna;
+            AplicarOrdem();
+            MostrarPagina(1);
+        }
+
+        private void Filtrar()
+        {
+            var todos = TipoAlarmeSelected == null || TipoAlarmeSelected == StringsVeiculo.TodosOsTipos;
+            filtrados = alarmes.Where(a => todos || a.Tipo == TipoAlarmeSelected).ToList();
+            AplicarOrdem();
+            MostrarPagina(PaginaAtual);
+        }
+
+        private void AplicarOrdem()
+        {
+            if (colunaOrdenada == null)
+            {
+                return;
+            }
+
+            var propriedade = typeof(AlarmeGuia).GetProperty(colunaOrdenada)!;
+            filtrados = (decrescente ? filtrados.OrderByDescending(propriedade.GetValue) : filtrados.OrderBy(propriedade.GetValue)).ToList();
+        }
+
+        /// <summary>Mostra a página pedida, ou a primeira ou a última quando ela passa delas.</summary>
+        private void MostrarPagina(int pagina)
+        {
+            TotalPaginaAlarmesGuia = (filtrados.Count + AlarmesPorPagina - 1) / AlarmesPorPagina;
+            PaginaAtual = Math.Clamp(pagina, Math.Min(1, TotalPaginaAlarmesGuia), TotalPaginaAlarmesGuia);
+            ListaAlarmesGuia.Clear();
+            foreach (var alarme in filtrados.Skip(Math.Max(0, PaginaAtual - 1) * AlarmesPorPagina).Take(AlarmesPorPagina))
+            {
+                ListaAlarmesGuia.Add(alarme);
+            }
         }
     }
 }

@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Input;
 using Avalonia.Media;
 using Solribex.Apresentacao.Avalonia;
@@ -5,27 +8,91 @@ using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Apresentacao.Mapa3DLight.Avalonia;
 using Solribex.Maquina.Controladores.ModeloAplicacao;
 using Solribex.Maquina.Mensagens.ModuloCapacidade.Trabalhos.Dados;
+using Solribex.Maquina.Trabalhos;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Dados
 {
+    /// <summary>
+    /// Mapa de um trabalho: a trilha colorida pela distância à linha, os dados da operação e a
+    /// legenda, que só vale no mapa depois de aplicada.
+    /// </summary>
     public class ModeloApresentacaoMapa : Notificador, IModeloTela<IdentidadeTrabalho>
     {
-        public ModeloApresentacaoMapa(IServicoNavegacao navegacao)
+        // Legenda de partida (cm): verde até a mínima, amarelo até a máxima, vermelho acima dela.
+        private const float DistanciaMinimaInicial = 10;
+        private const float DistanciaMaximaInicial = 20;
+
+        private readonly RepositorioTrabalhos trabalhos;
+        private IReadOnlyList<PontoTrilha> trilha = Array.Empty<PontoTrilha>();
+        private IMapa? mapa;
+        private double velocidade;
+        private double distancia;
+        private float distanciaMinima = DistanciaMinimaInicial;
+        private float distanciaMaxima = DistanciaMaximaInicial;
+        private float minimaAplicada = DistanciaMinimaInicial;
+        private float maximaAplicada = DistanciaMaximaInicial;
+        private Color corFundo = Color.Parse("#FF04191F");
+
+        public ModeloApresentacaoMapa(IServicoNavegacao navegacao, RepositorioTrabalhos trabalhos)
         {
+            this.trabalhos = trabalhos;
             VoltarCommand = new SynchronizedCommand(navegacao.Voltar);
             ZoomInCommand = new SynchronizedCommand(() => Mapa?.ZoomIn());
             ZoomOutCommand = new SynchronizedCommand(() => Mapa?.ZoomOut());
             CentralizarViewCommand = new SynchronizedCommand(() => Mapa?.Centralizar());
-            AlterarLegendaCommand = new SynchronizedCommand(() => { });
+            AlterarLegendaCommand = new SynchronizedCommand(AlterarLegenda);
         }
 
-        public IMapa? Mapa { get; set; }
-        public double Velocidade { get; set; }
-        public double Distancia { get; set; }
-        public float DistanciaMinima { get; set; }
-        public float DistanciaMaxima { get; set; }
-        public bool PodeAlterarLegenda { get; set; }
-        public Color CorFundo { get; set; }
+        /// <summary>O mapa da tela, que se entrega ao modelo; recebe então a trilha e a legenda.</summary>
+        public IMapa? Mapa
+        {
+            get => mapa;
+            set
+            {
+                if (Definir(ref mapa, value))
+                {
+                    Desenhar();
+                }
+            }
+        }
+
+        /// <summary>km/h, a média dos pontos da trilha.</summary>
+        public double Velocidade { get => velocidade; set => Definir(ref velocidade, value); }
+
+        /// <summary>m, o comprimento da trilha.</summary>
+        public double Distancia { get => distancia; set => Definir(ref distancia, value); }
+
+        /// <summary>cm</summary>
+        public float DistanciaMinima
+        {
+            get => distanciaMinima;
+            set
+            {
+                if (Definir(ref distanciaMinima, value))
+                {
+                    OnPropertyChanged(nameof(PodeAlterarLegenda));
+                }
+            }
+        }
+
+        /// <summary>cm</summary>
+        public float DistanciaMaxima
+        {
+            get => distanciaMaxima;
+            set
+            {
+                if (Definir(ref distanciaMaxima, value))
+                {
+                    OnPropertyChanged(nameof(PodeAlterarLegenda));
+                }
+            }
+        }
+
+        /// <summary>Os limites diferem dos que o mapa usa, e a mínima fica abaixo da máxima.</summary>
+        public bool PodeAlterarLegenda =>
+            (DistanciaMinima != minimaAplicada || DistanciaMaxima != maximaAplicada) && DistanciaMinima < DistanciaMaxima;
+
+        public Color CorFundo { get => corFundo; set => Definir(ref corFundo, value); }
         public ICommand ZoomInCommand { get; }
         public ICommand ZoomOutCommand { get; }
         public ICommand CentralizarViewCommand { get; }
@@ -34,6 +101,29 @@ namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.
 
         public void Abrir(IdentidadeTrabalho parametro)
         {
+            trilha = trabalhos.Obter(parametro)?.Trilha ?? new List<PontoTrilha>();
+            Velocidade = trilha.Count == 0 ? 0 : trilha.Average(p => p.Velocidade);
+            Distancia = trilha.Zip(trilha.Skip(1), (a, b) => Math.Sqrt((b.X - a.X) * (b.X - a.X) + (b.Y - a.Y) * (b.Y - a.Y))).Sum();
+            Desenhar();
+        }
+
+        private void AlterarLegenda()
+        {
+            if (!PodeAlterarLegenda)
+            {
+                return;
+            }
+
+            minimaAplicada = DistanciaMinima;
+            maximaAplicada = DistanciaMaxima;
+            Mapa?.AlterarLegenda(minimaAplicada, maximaAplicada);
+            OnPropertyChanged(nameof(PodeAlterarLegenda));
+        }
+
+        private void Desenhar()
+        {
+            Mapa?.MostrarTrilha(trilha);
+            Mapa?.AlterarLegenda(minimaAplicada, maximaAplicada);
         }
     }
 }

@@ -6,15 +6,19 @@ using Solribex.Maquina.Mensagens.ModuloCapacidade.Trabalhos.Dados;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Dados
 {
+    /// <summary>
+    /// Seleção dos relatórios de um trabalho: indicadores, mapa ou alarmes do mesmo trabalho.
+    /// </summary>
     public class ModeloApresentacaoSelecaoRelatorios : Notificador, IModeloTela<IdentidadeTrabalho>
     {
+        private IdentidadeTrabalho? trabalho;
         private string? nomeTrabalho;
 
         public ModeloApresentacaoSelecaoRelatorios(IServicoNavegacao navegacao)
         {
-            ComandoIndicadores = new SynchronizedCommand(() => { });
-            ComandoMapa = new SynchronizedCommand(() => { });
-            ComandoAlarmes = new SynchronizedCommand(() => { });
+            ComandoIndicadores = new SynchronizedCommand(() => navegacao.Navegar<ModeloApresentacaoRelatorioVeiculo>(trabalho));
+            ComandoMapa = new SynchronizedCommand(() => navegacao.Navegar<ModeloApresentacaoMapa>(trabalho));
+            ComandoAlarmes = new SynchronizedCommand(() => navegacao.Navegar<ModeloApresentacaoListaDeAlarmesVeiculoGuia>(trabalho));
             ComandoVoltar = new SynchronizedCommand(navegacao.Voltar);
         }
 
@@ -24,6 +28,10 @@ namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.
         public ICommand ComandoAlarmes { get; }
         public ICommand ComandoVoltar { get; }
 
-        public void Abrir(IdentidadeTrabalho parametro) => NomeTrabalho = parametro?.Nome;
+        public void Abrir(IdentidadeTrabalho parametro)
+        {
+            trabalho = parametro;
+            NomeTrabalho = parametro?.Nome;
+        }
     }
 }
