@@ -1,17 +1,45 @@
 using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Windows.Input;
 using Solribex.Apresentacao.Avalonia;
 using Solribex.Maquina.Controlador;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.Assets;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.Enums;
 
 namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.ModeloAplicacaoControlador.VeiculoGuia
 {
     /// <summary>
     /// Estado da orientação do veículo: linhas AB, curva livre, bordadura, bandeiras e modos de vista.
+    /// Os pontos vêm da posição que o controlador informa a cada movimento da máquina.
     /// </summary>
     public class ModeloAplicacaoControladorVeiculoGuia : Notificador
     {
+        /// <summary>Uma bordadura precisa de ao menos três pontos para fechar uma área.</summary>
+        private const int MinimoPontosBordadura = 3;
+
         private readonly ControladorVeiculo controladorVeiculo;
+        private readonly List<Posicao> pontosLinha = new();
+        private readonly List<Posicao> pontosBordadura = new();
+        private int numeroLinhas;
+
+        private TipoLinha tipoLinha;
+        private bool gravandoLinha;
+        private bool gravacaoPausada;
+        private double distanciaCriacaoAb;
+        private bool linhaAbCriada;
+        private LinhaGuia? linhaAtual;
+        private LinhaGuia? linhaGuardadaSelecionada;
+        private bool showAllLines = true;
+        private bool criandoBordadura;
+        private bool bordaduraPausada;
+        private bool bordaduraCriada;
+        private bool isBordaduraVisible = true;
+        private IReadOnlyList<Posicao> bordadura = Array.Empty<Posicao>();
+        private BufferBordadura bufferBordadura;
+        private bool exibirImagemBandeira = true;
+        private bool perspectiveMode;
+        private bool navigationMode;
 
         public ModeloAplicacaoControladorVeiculoGuia(ControladorVeiculo controladorVeiculo)
         {
@@ -20,26 +48,71 @@ namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.ModeloAplicacao
             {
                 if (e.PropertyName == nameof(ControladorVeiculo.Posicao))
                 {
+                    AoMoverMaquina(controladorVeiculo.Posicao);
                     OnPropertyChanged(nameof(Posicao));
                 }
             };
 
-            ComandoCancelar = new SynchronizedCommand(() => { });
-            ComandoCancelarBordadura = new SynchronizedCommand(() => { });
-            ComandoFecharBordadura = new SynchronizedCommand(() => { });
-            ComandoGravarCurvaLivre = new SynchronizedCommand(() => { });
-            ComandoIniciarBordadura = new SynchronizedCommand(() => { });
-            ComandoIniciarMenuBordadura = new SynchronizedCommand(() => { });
-            ComandoMarcarBandeira = new SynchronizedCommand(() => { });
-            ComandoMarcarPontoA = new SynchronizedCommand(() => { });
-            ComandoMarcarPontoB = new SynchronizedCommand(() => { });
-            ComandoMostrarEsconderBordadura = new SynchronizedCommand(() => { });
-            ComandoPausarGravacao = new SynchronizedCommand(() => { });
-            ComandoPintarLinhaAbGuardadaSelecionada = new SynchronizedCommand(() => { });
-            ComandoRemoverLinhaGuardadaSelecionada = new SynchronizedCommand(() => { });
-            ComandoTipoDeLinhaCurvaAb = new SynchronizedCommand(() => { });
-            ComandoTipoDeLinhaCurvaLivre = new SynchronizedCommand(() => { });
-            ComandoTipoDeLinhaRetaAb = new SynchronizedCommand(() => { });
+            ComandoCancelar = new SynchronizedCommand(() =>
+            {
+                EncerrarGravacaoLinha();
+                CancelarBordadura();
+            });
+            ComandoCancelarBordadura = new SynchronizedCommand(CancelarBordadura);
+            ComandoFecharBordadura = new SynchronizedCommand(FecharBordadura);
+            ComandoGravarCurvaLivre = new SynchronizedCommand(() =>
+            {
+                if (GravandoLinha)
+                {
+                    CriarLinha();
+                }
+                else
+                {
+                    IniciarGravacaoLinha();
+                }
+            });
+            ComandoIniciarBordadura = new SynchronizedCommand(IniciarBordadura);
+            // O menu da bordadura toma o lugar dos menus de linha: a linha por terminar é deixada.
+            ComandoIniciarMenuBordadura = new SynchronizedCommand(EncerrarGravacaoLinha);
+            ComandoMarcarBandeira = new SynchronizedCommand(() =>
+            {
+                if (Controlador != null)
+                {
+                    Bandeiras.Add(Posicao);
+                }
+            });
+            ComandoMarcarPontoA = new SynchronizedCommand(IniciarGravacaoLinha);
+            ComandoMarcarPontoB = new SynchronizedCommand(() =>
+            {
+                if (GravandoLinha)
+                {
+                    CriarLinha();
+                }
+            });
+            ComandoMostrarEsconderBordadura = new SynchronizedCommand(visivel => IsBordaduraVisible = visivel is true);
+            ComandoPausarGravacao = new SynchronizedCommand(() =>
+            {
+                if (CriandoBordadura)
+                {
+                    BordaduraPausada = !BordaduraPausada;
+                }
+                else if (GravandoLinha)
+                {
+                    GravacaoPausada = !GravacaoPausada;
+                }
+            });
+            ComandoPintarLinhaAbGuardadaSelecionada = new SynchronizedCommand(() =>
+            {
+                if (LinhaGuardadaSelecionada != null)
+                {
+                    LinhaAtual = LinhaGuardadaSelecionada;
+                    LinhaAbCriada = true;
+                }
+            });
+            ComandoRemoverLinhaGuardadaSelecionada = new SynchronizedCommand(RemoverLinhaGuardadaSelecionada);
+            ComandoTipoDeLinhaCurvaAb = new SynchronizedCommand(() => TipoLinha = TipoLinha.CurvaAb);
+            ComandoTipoDeLinhaCurvaLivre = new SynchronizedCommand(() => TipoLinha = TipoLinha.CurvaLivre);
+            ComandoTipoDeLinhaRetaAb = new SynchronizedCommand(() => TipoLinha = TipoLinha.RetaAb);
         }
 
         public event Action? ShowPopupBordaduraNaoCriada;
@@ -52,17 +125,49 @@ namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.ModeloAplicacao
         /// <summary>A posição da máquina, tal como o controlador a informa.</summary>
         public Posicao Posicao => controladorVeiculo.Posicao;
 
-        public bool BordaduraCriada { get; set; }
-        public bool CriandoBordadura { get; set; }
-        public bool BordaduraPausada { get; set; }
-        public bool IsBordaduraVisible { get; set; } = true;
-        public BufferBordadura BufferBordadura { get; set; }
-        public bool LinhaAbCriada { get; set; }
-        public double DistanciaCriacaoAb { get; set; }
-        public bool ExibirImagemBandeira { get; set; } = true;
-        public bool ShowAllLines { get; set; } = true;
-        public bool PerspectiveMode { get; private set; }
-        public bool NavigationMode { get; set; }
+        public TipoLinha TipoLinha { get => tipoLinha; private set => Definir(ref tipoLinha, value); }
+
+        /// <summary>Verdadeiro do ponto A (ou do início da curva livre) até a linha ser criada ou deixada.</summary>
+        public bool GravandoLinha { get => gravandoLinha; private set => Definir(ref gravandoLinha, value); }
+
+        public bool GravacaoPausada { get => gravacaoPausada; private set => Definir(ref gravacaoPausada, value); }
+
+        /// <summary>Metros percorridos desde o ponto A, contados só enquanto a gravação não está pausada.</summary>
+        public double DistanciaCriacaoAb { get => distanciaCriacaoAb; private set => Definir(ref distanciaCriacaoAb, value); }
+
+        public bool LinhaAbCriada { get => linhaAbCriada; private set => Definir(ref linhaAbCriada, value); }
+
+        /// <summary>A linha que orienta a máquina agora.</summary>
+        public LinhaGuia? LinhaAtual { get => linhaAtual; private set => Definir(ref linhaAtual, value); }
+
+        public ObservableCollection<LinhaGuia> LinhasGuardadas { get; } = new();
+
+        public LinhaGuia? LinhaGuardadaSelecionada { get => linhaGuardadaSelecionada; set => Definir(ref linhaGuardadaSelecionada, value); }
+
+        /// <summary>Falso enquanto só a linha selecionada deve aparecer no mapa.</summary>
+        public bool ShowAllLines { get => showAllLines; set => Definir(ref showAllLines, value); }
+
+        public bool CriandoBordadura { get => criandoBordadura; private set => Definir(ref criandoBordadura, value); }
+
+        public bool BordaduraPausada { get => bordaduraPausada; private set => Definir(ref bordaduraPausada, value); }
+
+        public bool BordaduraCriada { get => bordaduraCriada; private set => Definir(ref bordaduraCriada, value); }
+
+        public bool IsBordaduraVisible { get => isBordaduraVisible; private set => Definir(ref isBordaduraVisible, value); }
+
+        /// <summary>Os pontos da última bordadura fechada.</summary>
+        public IReadOnlyList<Posicao> Bordadura { get => bordadura; private set => Definir(ref bordadura, value); }
+
+        /// <summary>Lado do implemento por onde a bordadura passa.</summary>
+        public BufferBordadura BufferBordadura { get => bufferBordadura; set => Definir(ref bufferBordadura, value); }
+
+        public ObservableCollection<Posicao> Bandeiras { get; } = new();
+
+        public bool ExibirImagemBandeira { get => exibirImagemBandeira; set => Definir(ref exibirImagemBandeira, value); }
+
+        public bool PerspectiveMode { get => perspectiveMode; private set => Definir(ref perspectiveMode, value); }
+
+        public bool NavigationMode { get => navigationMode; set => Definir(ref navigationMode, value); }
 
         public void SetPerspectiveMode(bool ativo) => PerspectiveMode = ativo;
 
@@ -82,5 +187,149 @@ namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.ModeloAplicacao
         public ICommand ComandoTipoDeLinhaCurvaAb { get; }
         public ICommand ComandoTipoDeLinhaCurvaLivre { get; }
         public ICommand ComandoTipoDeLinhaRetaAb { get; }
+
+        private void AoMoverMaquina(Posicao posicao)
+        {
+            if (Controlador == null)
+            {
+                return;
+            }
+
+            if (GravandoLinha && !GravacaoPausada)
+            {
+                DistanciaCriacaoAb += Distancia(pontosLinha[^1], posicao);
+                pontosLinha.Add(posicao);
+            }
+
+            if (CriandoBordadura && !BordaduraPausada)
+            {
+                pontosBordadura.Add(PontoBordadura(posicao));
+            }
+        }
+
+        private void IniciarGravacaoLinha()
+        {
+            if (Controlador == null)
+            {
+                return;
+            }
+
+            pontosLinha.Clear();
+            pontosLinha.Add(Posicao);
+            DistanciaCriacaoAb = 0;
+            GravacaoPausada = false;
+            GravandoLinha = true;
+        }
+
+        private void EncerrarGravacaoLinha()
+        {
+            pontosLinha.Clear();
+            GravacaoPausada = false;
+            GravandoLinha = false;
+        }
+
+        /// <summary>A reta AB guarda só os pontos A e B; as curvas guardam todo o caminho.</summary>
+        private void CriarLinha()
+        {
+            var pontos = TipoLinha == TipoLinha.RetaAb
+                ? new List<Posicao> { pontosLinha[0], Posicao }
+                : new List<Posicao>(pontosLinha);
+            var nome = TipoLinha switch
+            {
+                TipoLinha.CurvaAb => "Curva AB",
+                TipoLinha.RetaAb => "Reta AB",
+                _ => StringsVeiculo.Livre,
+            };
+            var linha = new LinhaGuia($"{nome} {++numeroLinhas}", TipoLinha, pontos);
+            EncerrarGravacaoLinha();
+
+            LinhasGuardadas.Add(linha);
+            LinhaAtual = linha;
+            LinhaAbCriada = true;
+            NotifyLinhaCriada?.Invoke();
+        }
+
+        private void RemoverLinhaGuardadaSelecionada()
+        {
+            var linha = LinhaGuardadaSelecionada;
+            if (linha == null)
+            {
+                return;
+            }
+
+            LinhasGuardadas.Remove(linha);
+            LinhaGuardadaSelecionada = null;
+            if (LinhaAtual == linha)
+            {
+                LinhaAtual = null;
+                LinhaAbCriada = false;
+            }
+        }
+
+        private void IniciarBordadura()
+        {
+            if (Controlador == null)
+            {
+                return;
+            }
+
+            pontosBordadura.Clear();
+            pontosBordadura.Add(PontoBordadura(Posicao));
+            BordaduraPausada = false;
+            CriandoBordadura = true;
+        }
+
+        private void FecharBordadura()
+        {
+            if (!CriandoBordadura)
+            {
+                return;
+            }
+
+            if (pontosBordadura.Count < MinimoPontosBordadura)
+            {
+                ShowPopupBordaduraNaoCriada?.Invoke();
+                return;
+            }
+
+            Bordadura = pontosBordadura.ToArray();
+            pontosBordadura.Clear();
+            CriandoBordadura = false;
+            BordaduraPausada = false;
+            BordaduraCriada = true;
+            IsBordaduraVisible = true;
+            NotifyBordaduraCriada?.Invoke();
+        }
+
+        private void CancelarBordadura()
+        {
+            pontosBordadura.Clear();
+            BordaduraPausada = false;
+            CriandoBordadura = false;
+        }
+
+        /// <summary>
+        /// O ponto da bordadura fica na ponta do implemento do lado escolhido (metade da largura
+        /// de todas as seções), ou no centro da máquina quando simétrico.
+        /// </summary>
+        private Posicao PontoBordadura(Posicao posicao)
+        {
+            if (BufferBordadura == BufferBordadura.Simetrico)
+            {
+                return posicao;
+            }
+
+            var configuracao = controladorVeiculo.Configuracao;
+            var metade = configuracao.LarguraSecao * configuracao.NumeroSecoes / 2.0;
+            var lado = BufferBordadura == BufferBordadura.Direita ? 1 : -1;
+            var rumo = posicao.Heading * Math.PI / 180;
+            return posicao with
+            {
+                X = posicao.X + lado * metade * Math.Cos(rumo),
+                Y = posicao.Y - lado * metade * Math.Sin(rumo),
+            };
+        }
+
+        private static double Distancia(Posicao de, Posicao ate) => Math.Sqrt(Math.Pow(ate.X - de.X, 2) + Math.Pow(ate.Y - de.Y, 2));
     }
 }
