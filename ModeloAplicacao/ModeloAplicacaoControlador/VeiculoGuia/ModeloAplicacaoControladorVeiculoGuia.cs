@@ -99,6 +99,11 @@ namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.ModeloAplicacao
                 else if (GravandoLinha)
                 {
                     GravacaoPausada = !GravacaoPausada;
+                    // Ao retomar, a linha segue de onde a máquina está: o trecho andado em pausa não conta.
+                    if (!GravacaoPausada)
+                    {
+                        pontosLinha.Add(Posicao);
+                    }
                 }
             });
             ComandoPintarLinhaAbGuardadaSelecionada = new SynchronizedCommand(() =>
