@@ -302,6 +302,7 @@ public class GuiaTestes
         janela.Clicar("Não");
         Assert.False(Guia.GravandoLinha);
 
+        Pressionar("VoltarMenuPrincipal");
         Pressionar("PopupGerenciarAb");
         ClicarEm(Elemento<ListBox>("ListaLinhasAb").ContainerFromIndex(0)!);
         janela.Clicar("Apagar linha");
@@ -309,7 +310,6 @@ public class GuiaTestes
         Assert.Single(Guia.LinhasGuardadas);
         ClicarEm(Tela.GetVisualDescendants().OfType<TextBlock>().First(t => t.Text == "Fechar"));
 
-        Pressionar("VoltarMenuPrincipal");
         Pressionar("BordaduraMenu");
         Pressionar("CriarBordadura");
         janela.Clicar("Criar bordadura");
@@ -342,9 +342,7 @@ public class GuiaTestes
         Assert.False(Guia.GravandoLinha);
     }
 
-    private static void Esperar(int milissegundos)
-    {
-        Thread.Sleep(milissegundos);
-        Dispatcher.UIThread.RunJobs();
-    }
+    /// <summary>Runs the dispatcher for that long, so its timers fire.</summary>
+    private static void Esperar(int milissegundos) =>
+        Dispatcher.UIThread.MainLoop(new CancellationTokenSource(milissegundos).Token);
 }
