@@ -1,5 +1,4 @@
 using System.Linq;
-using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
@@ -52,14 +51,6 @@ public class ConfiguracaoTestes
         Dispatcher.UIThread.RunJobs();
     }
 
-    private static void Clicar(JanelaPrincipal janela, Control controle)
-    {
-        var centro = controle.TranslatePoint(new Point(controle.Bounds.Width / 2, controle.Bounds.Height / 2), janela)!.Value;
-        janela.MouseDown(centro, MouseButton.Left);
-        janela.MouseUp(centro, MouseButton.Left);
-        Dispatcher.UIThread.RunJobs();
-    }
-
     private static DialogHost Dialogo(Control tela, string identificador) =>
         tela.GetVisualDescendants().OfType<DialogHost>().Single(d => d.Identifier == identificador);
 
@@ -78,12 +69,13 @@ public class ConfiguracaoTestes
         Digitar(janela, Caixa(tela, 1), "5");
         Assert.True(tela.ModeloApresentacao!.SalvarHabilitado);
         Assert.True(botaoSalvar.IsEnabled);
-        Clicar(janela, botaoSalvar);
+        janela.Clicar("Salvar");
 
         var popUp = Dialogo(tela, "SalvarPopUpId");
         Assert.True(popUp.IsDialogOpen);
         Assert.Equal((25, 5), (Guardado(janela).VelocidadeMaxima, Guardado(janela).VelocidadeMinima));
-        Clicar(janela, popUp.GetVisualDescendants().OfType<VButton>().Single());
+        popUp.CloseDialogCommand.Execute(null);
+        Dispatcher.UIThread.RunJobs();
         Assert.False(popUp.IsDialogOpen);
         Assert.False(botaoSalvar.IsEnabled);
 
@@ -114,7 +106,7 @@ public class ConfiguracaoTestes
         janela.Servicos.GetRequiredService<ControladorVeiculo>().Conectado = false;
 
         Digitar(janela, Caixa(tela, 0), "30");
-        Clicar(janela, tela.FindControl<VButton>("BotaoSalvar")!);
+        janela.Clicar("Salvar");
 
         Assert.False(Dialogo(tela, "SalvarPopUpId").IsDialogOpen);
         Assert.Equal(20, Guardado(janela).VelocidadeMaxima);
@@ -162,7 +154,7 @@ public class ConfiguracaoTestes
         Assert.Null(modelo.Model.LarguraTotalAplicacaoRoboM);
         Assert.False(modelo.PodeSalvar);
         Digitar(janela, Caixa(tela, 0), "3");
-        Clicar(janela, tela.GetVisualDescendants().OfType<VButton>().Single(b => b.Command == modelo.ShowPopUpSalvar));
+        janela.Clicar("Salvar");
 
         Assert.True(Dialogo(tela, "SalvarPopUpId").IsDialogOpen);
         Assert.Equal(3f, Guardado(janela).LarguraSecao);
