@@ -51,6 +51,10 @@ namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.ModeloAplicacao
                     AoMoverMaquina(controladorVeiculo.Posicao);
                     OnPropertyChanged(nameof(Posicao));
                 }
+                else if (e.PropertyName == nameof(ControladorVeiculo.Conectado))
+                {
+                    OnPropertyChanged(nameof(Controlador));
+                }
             };
 
             ComandoCancelar = new SynchronizedCommand(() =>
