@@ -4,16 +4,16 @@ namespace Solribex.Maquina.Apresentacao.ModeloApresentacao
     public static class Strings
     {
         public static string AsConfiguracoesDaAplicacaoForamSalvas => "As configurações da aplicação foram salvas.";
-        public static string DeslocamentoFrontalM => "Deslocamento frontal (m)";
+        public static string DeslocamentoFrontalM => "Desl. frontal";
         public static string DeslocamentoHorizontal => "Deslocamento horizontal";
         public static string DeslocamentoLateral => "Deslocamento lateral";
-        public static string DeslocamentoLateralM => "Deslocamento lateral (m)";
+        public static string DeslocamentoLateralM => "Desl. lateral";
         public static string DeslocamentoVertical => "Deslocamento vertical";
         public static string Fechar => "Fechar";
         public static string InformacaoAntena => "Informação da antena";
         public static string InformacoesDoGPS => "Informações do GPS";
         public static string InsiraOValor => "Insira o valor";
-        public static string LarguraDaAplicacaoM => "Largura da aplicação (m)";
+        public static string LarguraDaAplicacaoM => "Largura total";
         public static string LarguraDaSecaoPt1 => "Largura da";
         public static string LarguraDaSecaoPt2 => "seção (m)";
         public static string NumeroDeSecoesPt1 => "Número de";
