@@ -58,15 +58,14 @@ public class RelatoriosTestes
         Clicar(janela, cartoes[0]);
         Assert.Equal("Talhão 7 - Soja", Assert.IsType<ApresentacaoRelatorioVeiculo>(janela.TelaAtual).ModeloApresentacao!.NomeTrabalho);
         janela.Voltar();
-        selecao.ModeloApresentacao!.ComandoMapa.Execute(null);
-        Dispatcher.UIThread.RunJobs();
+        Clicar(janela, cartoes[1]);
         Assert.Equal(48, Assert.IsType<ApresentacaoMapa>(janela.TelaAtual).GetVisualDescendants().OfType<Mapa3DLightComponent>().Single().Pontos.Count);
         janela.Voltar();
         Clicar(janela, cartoes[2]);
         Assert.Equal(6, Assert.IsType<ApresentacaoListaDeAlarmesVeiculoGuia>(janela.TelaAtual).ModeloApresentacao!.ListaAlarmesGuia.Count);
         janela.Voltar();
         Assert.Same(selecao, janela.TelaAtual);
-        selecao.ModeloApresentacao.ComandoVoltar.Execute(null);
+        selecao.ModeloApresentacao!.ComandoVoltar.Execute(null);
         Assert.IsType<ApresentacaoTelaSelecaoInstalacaoVeiculo>(janela.TelaAtual);
     }
 
