@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Text.Json;
 using Avalonia.Controls;
 using Avalonia.Layout;
 using Avalonia.Media;
+using Avalonia.Threading;
 using Microsoft.Extensions.DependencyInjection;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Framework.Infraestrutura.ServiceLocatorUtil;
@@ -25,6 +28,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Exemplo;
 public class JanelaPrincipal : Window, IServicoNavegacao
 {
     private readonly Stack<Control> telas = new();
+    private FileSystemWatcher? observador;
     private readonly ContentControl conteudo = new();
     private readonly TextBlock aviso = new() { Foreground = Brushes.Orange, FontSize = 18, Margin = new(8), IsVisible = false, HorizontalAlignment = HorizontalAlignment.Center };
 
@@ -43,8 +47,10 @@ public class JanelaPrincipal : Window, IServicoNavegacao
         KeyDown += (_, e) => { if (e.Key == Avalonia.Input.Key.Escape) Voltar(); };
 
         var dados = DadosExemplo.Carregar(caminhoDados);
+        var controlador = dados.CriarControlador();
+        AcompanharDados(caminhoDados, controlador);
         var servicos = new ServiceCollection();
-        servicos.AddSingleton(dados.CriarControlador());
+        servicos.AddSingleton(controlador);
         servicos.AddSingleton(dados.Trabalhos);
         servicos.AddSingleton<IServicoNavegacao>(this);
         new ModeloAplicacaoVeiculoContainerRegistration().Registrar(servicos);
@@ -110,6 +116,29 @@ public class JanelaPrincipal : Window, IServicoNavegacao
             telas.Pop();
             Mostrar();
         }
+    }
+
+    /// <summary>
+    /// O arquivo de dados faz as vezes da ligação com o controlador: quando é salvo de novo, a posição,
+    /// o status do GPS e a conexão que ele traz chegam ao controlador.
+    /// </summary>
+    private void AcompanharDados(string caminho, ControladorVeiculo controlador)
+    {
+        observador = new FileSystemWatcher(Path.GetDirectoryName(caminho)!, Path.GetFileName(caminho)) { EnableRaisingEvents = true };
+        observador.Changed += (_, _) => Dispatcher.UIThread.Post(() =>
+        {
+            try
+            {
+                var lido = DadosExemplo.Carregar(caminho).Controlador;
+                controlador.Posicao = lido.Posicao;
+                controlador.StatusControlador = lido.Status;
+                controlador.Conectado = lido.Conectado;
+            }
+            catch (Exception erro) when (erro is IOException or JsonException)
+            {
+                // O arquivo ainda está sendo escrito: o próximo aviso de mudança o lê inteiro.
+            }
+        });
     }
 
     private void Mostrar()
