@@ -57,7 +57,7 @@ public partial class NavegacaoComBarraDireitaGuia3D : UserControl<ModeloApresent
             // CalculateColumnsRows, so the grid's values are raised while the new DataContext is
             // already in place.
             DataContext = this;
-            // The items panel reads Columns and Rows through ancestor bindings, so the grid picks
+            // The items panel reads ColunasMenuDireito and RowsMenuDireito through ancestor bindings, so the grid picks
             // up the new counts once this raises their change.
             CalculateColumnsRows();
         }
@@ -296,7 +296,7 @@ public partial class NavegacaoComBarraDireitaGuia3D : UserControl<ModeloApresent
             HorizontalAlignment = HorizontalAlignment.Center,
             VerticalAlignment = VerticalAlignment.Center
         };
-        // Columns and Rows come from the nearest NavegacaoComBarraDireitaGuia3D above the panel,
+        // ColunasMenuDireito and RowsMenuDireito come from the nearest NavegacaoComBarraDireitaGuia3D above the panel,
         // not from the DataContext. If the panel is used outside such a control, both bindings
         // fail to resolve and the grid keeps its defaults.
         painel.Bind(UniformGrid.ColumnsProperty, CriarVinculoAncestral("ColunasMenuDireito"));
