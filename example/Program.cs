@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using Avalonia;
 using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View;
 
@@ -30,7 +29,7 @@ public static class Program
             }
         }
 
-        BuildAvaloniaApp().StartWithClassicDesktopLifetime(args.Take(0).ToArray());
+        BuildAvaloniaApp().StartWithClassicDesktopLifetime(args);
     }
 
     public static AppBuilder BuildAvaloniaApp() => AppBuilder.Configure<App>().UsePlatformDetect().LogToTrace();
