@@ -62,7 +62,7 @@ public class AlarmesTestes
         // The grid's height fits the whole page.
         Assert.Equal(ModeloApresentacaoListaDeAlarmesVeiculoGuia.AlarmesPorPagina, tela.GetVisualDescendants().OfType<DataGridRow>().Count(r => r.IsVisible));
 
-        RelatoriosTestes.Clicar(janela, tela.GetVisualDescendants().OfType<VButton>().Single(b => b.Command == modelo.ProximaPaginaAlarmesCommand));
+        janela.Clicar(tela.GetVisualDescendants().OfType<VButton>().Single(b => b.Command == modelo.ProximaPaginaAlarmesCommand));
 
         Assert.Equal($"{StringsVeiculo.Page} 2 {StringsVeiculo.of} 3", TextoPagina(tela));
         Assert.Equal(6, modelo.ListaAlarmesGuia.Count);
@@ -77,10 +77,10 @@ public class AlarmesTestes
         var modelo = tela.ModeloApresentacao!;
         var cabecalho = tela.GetVisualDescendants().OfType<DataGridColumnHeader>().Single(c => Equals(c.Content, StringsVeiculo.Prioridade));
 
-        RelatoriosTestes.Clicar(janela, cabecalho);
+        janela.Clicar(cabecalho);
         Assert.Equal(new[] { 1, 1, 1, 1, 2, 2 }, modelo.ListaAlarmesGuia.Select(a => a.Prioridade));
 
-        RelatoriosTestes.Clicar(janela, cabecalho);
+        janela.Clicar(cabecalho);
         Assert.All(modelo.ListaAlarmesGuia, a => Assert.Equal(3, a.Prioridade));
     }
 
@@ -109,7 +109,7 @@ public class AlarmesTestes
         var janela = AplicacaoTeste.AbrirJanela();
         var tela = AbrirLista(janela);
 
-        RelatoriosTestes.Clicar(janela, tela.GetVisualDescendants().OfType<VButton>().Single(b => b.Command == tela.ModeloApresentacao!.VoltarPaginaAnteriorCommand));
+        janela.Clicar(tela.GetVisualDescendants().OfType<VButton>().Single(b => b.Command == tela.ModeloApresentacao!.VoltarPaginaAnteriorCommand));
 
         Assert.IsType<ApresentacaoSelecaoRelatorios>(janela.TelaAtual);
     }

@@ -33,9 +33,15 @@ public static class AplicacaoTeste
     public static void Clicar(this JanelaPrincipal janela, string texto)
     {
         janela.UpdateLayout();
-        var botao = janela.TelaAtual!.GetVisualDescendants().OfType<Button>()
-            .First(b => b.IsEffectivelyVisible && b.GetVisualDescendants().OfType<TextBlock>().Any(t => t.Text == texto));
-        var centro = botao.TranslatePoint(new Point(botao.Bounds.Width / 2, botao.Bounds.Height / 2), janela)!.Value;
+        janela.Clicar(janela.TelaAtual!.GetVisualDescendants().OfType<Button>()
+            .First(b => b.IsEffectivelyVisible && b.GetVisualDescendants().OfType<TextBlock>().Any(t => t.Text == texto)));
+    }
+
+    /// <summary>A left click in the middle of the control, as the window receives it.</summary>
+    public static void Clicar(this TopLevel janela, Control controle)
+    {
+        janela.UpdateLayout();
+        var centro = controle.TranslatePoint(new Point(controle.Bounds.Width / 2, controle.Bounds.Height / 2), janela)!.Value;
         janela.MouseDown(centro, MouseButton.Left);
         janela.MouseUp(centro, MouseButton.Left);
         Dispatcher.UIThread.RunJobs();

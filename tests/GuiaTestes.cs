@@ -2,9 +2,7 @@ using System.Linq;
 using System.Threading;
 using Avalonia;
 using Avalonia.Controls;
-using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
-using Avalonia.Input;
 using Avalonia.Threading;
 using Avalonia.VisualTree;
 using Microsoft.Extensions.DependencyInjection;
@@ -33,25 +31,16 @@ public class GuiaTestes
     private T Elemento<T>(string nome) where T : Control => Tela.FindControl<T>(nome)!;
     private bool DialogoAberto => Tela.GetVisualDescendants().OfType<DialogHost>().Any(d => d.IsDialogOpen);
 
-    private void ClicarEm(Control controle)
-    {
-        janela.UpdateLayout();
-        var centro = controle.TranslatePoint(new Point(controle.Bounds.Width / 2, controle.Bounds.Height / 2), janela)!.Value;
-        janela.MouseDown(centro, MouseButton.Left);
-        janela.MouseUp(centro, MouseButton.Left);
-        Dispatcher.UIThread.RunJobs();
-    }
-
     /// <summary>Clicks the menu's button for that entry, opening the menu with its arrow when it is closed.</summary>
     private void Pressionar(string nomeBotao)
     {
         if (!Elemento<ItemsControl>("MenuDireita").IsVisible)
         {
-            ClicarEm(Elemento<Border>("BotaoMenuDireito"));
+            janela.Clicar(Elemento<Border>("BotaoMenuDireito"));
         }
 
         janela.UpdateLayout();
-        ClicarEm(Tela.GetVisualDescendants().OfType<VButton>()
+        janela.Clicar(Tela.GetVisualDescendants().OfType<VButton>()
             .First(b => b.IsEffectivelyVisible && b.DataContext is BotaoDireitaInfo3D info && info.NomeBotao == nomeBotao));
     }
 
@@ -113,7 +102,7 @@ public class GuiaTestes
         Pressionar("BordaduraMenu");
         Pressionar("CriarBordadura");
         Assert.True(Elemento<Border>("PopupBufferBordadura").IsVisible);
-        ClicarEm(Elemento<RadioButton>("BordaduraDireita"));
+        janela.Clicar(Elemento<RadioButton>("BordaduraDireita"));
         janela.Clicar("Criar bordadura");
         Assert.Equal((BufferBordadura.Direita, true), (Guia.BufferBordadura, Guia.CriandoBordadura));
         Assert.Equal(new[] { "FinalizarBordadura", "PausarBordadura", "OcultarBordadura", "VoltarMenuPrincipal" }, Menu);
@@ -187,17 +176,17 @@ public class GuiaTestes
         Assert.False(Guia.ShowAllLines);
         Assert.Equal(new[] { "Reta AB 1", "Reta AB 2" }, lista.GetVisualDescendants().OfType<TextBlock>().Select(t => t.Text));
 
-        ClicarEm(lista.ContainerFromIndex(0)!);
-        ClicarEm(Tela.GetVisualDescendants().OfType<TextBlock>().First(t => t.Text == "▶"));
+        janela.Clicar(lista.ContainerFromIndex(0)!);
+        janela.Clicar(Tela.GetVisualDescendants().OfType<TextBlock>().First(t => t.Text == "▶"));
         Assert.Same(Guia.LinhasGuardadas[0], Guia.LinhaAtual);
         Assert.False(Elemento<Border>("PopUpGerenciarAb").IsVisible);
 
         Pressionar("PopupGerenciarAb");
-        ClicarEm(lista.ContainerFromIndex(1)!);
+        janela.Clicar(lista.ContainerFromIndex(1)!);
         janela.Clicar("Apagar linha");
         janela.Clicar("Sim");
         Assert.Equal("Reta AB 1", Assert.Single(Guia.LinhasGuardadas).Nome);
-        ClicarEm(Tela.GetVisualDescendants().OfType<TextBlock>().First(t => t.Text == "Fechar"));
+        janela.Clicar(Tela.GetVisualDescendants().OfType<TextBlock>().First(t => t.Text == "Fechar"));
         Assert.False(Elemento<Border>("PopUpGerenciarAb").IsVisible);
     }
 
@@ -227,9 +216,9 @@ public class GuiaTestes
     {
         var mapa = Elemento<Mapa3DLightComponent>("MapaShapeMaquinaUiComponent");
         var zoom = mapa.Zoom;
-        ClicarEm(Tela.GetVisualDescendants().OfType<Image>().First().FindAncestorOfType<Button>()!);
+        janela.Clicar(Tela.GetVisualDescendants().OfType<Image>().First().FindAncestorOfType<Button>()!);
         Assert.True(mapa.Zoom > zoom);
-        ClicarEm(Tela.GetVisualDescendants().OfType<Image>().Last().FindAncestorOfType<Button>()!);
+        janela.Clicar(Tela.GetVisualDescendants().OfType<Image>().Last().FindAncestorOfType<Button>()!);
         Assert.Equal(zoom, mapa.Zoom, 6);
     }
 
@@ -304,11 +293,11 @@ public class GuiaTestes
 
         Pressionar("VoltarMenuPrincipal");
         Pressionar("PopupGerenciarAb");
-        ClicarEm(Elemento<ListBox>("ListaLinhasAb").ContainerFromIndex(0)!);
+        janela.Clicar(Elemento<ListBox>("ListaLinhasAb").ContainerFromIndex(0)!);
         janela.Clicar("Apagar linha");
         janela.Clicar("Não");
         Assert.Single(Guia.LinhasGuardadas);
-        ClicarEm(Tela.GetVisualDescendants().OfType<TextBlock>().First(t => t.Text == "Fechar"));
+        janela.Clicar(Tela.GetVisualDescendants().OfType<TextBlock>().First(t => t.Text == "Fechar"));
 
         Pressionar("BordaduraMenu");
         Pressionar("CriarBordadura");

@@ -5,7 +5,6 @@ using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Primitives;
 using Avalonia.Data;
-using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
 using Avalonia.Layout;
 using Avalonia.VisualTree;
@@ -103,9 +102,7 @@ public class PartesMenoresTestes
         Assert.Empty(Botoes());
 
         var alternar = expansor.GetVisualDescendants().OfType<ToggleButton>().Single();
-        var centro = alternar.TranslatePoint(new Point(alternar.Bounds.Width / 2, alternar.Bounds.Height / 2), janelaTela)!.Value;
-        janelaTela.MouseDown(centro, Avalonia.Input.MouseButton.Left);
-        janelaTela.MouseUp(centro, Avalonia.Input.MouseButton.Left);
+        janelaTela.Clicar(alternar);
         janelaTela.UpdateLayout();
 
         Assert.True(expansor.IsExpanded);

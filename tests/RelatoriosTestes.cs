@@ -35,15 +35,6 @@ public class RelatoriosTestes
         return Assert.IsType<ApresentacaoSelecaoRelatorios>(janela.TelaAtual);
     }
 
-    /// <summary>A left click in the middle of the control, as the window receives it.</summary>
-    internal static void Clicar(JanelaPrincipal janela, Control controle)
-    {
-        var ponto = controle.TranslatePoint(new Point(controle.Bounds.Width / 2, controle.Bounds.Height / 2), janela)!.Value;
-        janela.MouseDown(ponto, MouseButton.Left);
-        janela.MouseUp(ponto, MouseButton.Left);
-        Dispatcher.UIThread.RunJobs();
-    }
-
     internal static string[] Textos(Control tela) =>
         tela.GetVisualDescendants().OfType<TextBlock>().Where(t => t.IsEffectivelyVisible).Select(t => t.Text ?? "").ToArray();
 
@@ -55,13 +46,13 @@ public class RelatoriosTestes
         Assert.Contains("Talhão 7 - Soja", Textos(selecao));
         var cartoes = selecao.GetVisualDescendants().OfType<VCardButton>().ToList();
 
-        Clicar(janela, cartoes[0]);
+        janela.Clicar(cartoes[0]);
         Assert.Equal("Talhão 7 - Soja", Assert.IsType<ApresentacaoRelatorioVeiculo>(janela.TelaAtual).ModeloApresentacao!.NomeTrabalho);
         janela.Voltar();
-        Clicar(janela, cartoes[1]);
+        janela.Clicar(cartoes[1]);
         Assert.Equal(48, Assert.IsType<ApresentacaoMapa>(janela.TelaAtual).GetVisualDescendants().OfType<Mapa3DLightComponent>().Single().Pontos.Count);
         janela.Voltar();
-        Clicar(janela, cartoes[2]);
+        janela.Clicar(cartoes[2]);
         Assert.Equal(6, Assert.IsType<ApresentacaoListaDeAlarmesVeiculoGuia>(janela.TelaAtual).ModeloApresentacao!.ListaAlarmesGuia.Count);
         janela.Voltar();
         Assert.Same(selecao, janela.TelaAtual);
@@ -110,14 +101,14 @@ public class RelatoriosTestes
         Assert.Equal(Brushes.Yellow, mapa.CorDoPonto(ponto));
 
         var botoes = tela.GetVisualDescendants().OfType<Button>().ToList();
-        Clicar(janela, botoes.Single(b => b.Command == modelo.ZoomInCommand));
+        janela.Clicar(botoes.Single(b => b.Command == modelo.ZoomInCommand));
         Assert.Equal(1.25, mapa.Zoom);
         var meio = mapa.TranslatePoint(new Point(mapa.Bounds.Width / 2, mapa.Bounds.Height / 2), janela)!.Value;
         janela.MouseDown(meio, MouseButton.Left);
         janela.MouseMove(meio + new Vector(50, 0));
         janela.MouseUp(meio + new Vector(50, 0), MouseButton.Left);
         Assert.True(mapa.Centro.X < 55);
-        Clicar(janela, botoes.Single(b => b.Command == modelo.CentralizarViewCommand));
+        janela.Clicar(botoes.Single(b => b.Command == modelo.CentralizarViewCommand));
         Assert.Equal(new Point(55, 18), mapa.Centro);
         Assert.Equal(1.25, mapa.Zoom);
 
