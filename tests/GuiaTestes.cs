@@ -13,6 +13,7 @@ using Solribex.Maquina.Controlador;
 using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.Components;
 using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View;
 using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Exemplo;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.Assets;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.Enums;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.ModeloAplicacaoControlador.VeiculoGuia;
 using Xunit;
@@ -63,8 +64,14 @@ public class GuiaTestes
         Assert.False(Elemento<ItemsControl>("MenuDireita").IsVisible);
         Assert.Equal("CurvaAbMenu", Menu[0]);
 
-        // A new A over an existing line asks first.
+        // The distance starts again: B with no new A is refused. A new A over an existing line asks first.
         Pressionar("RetaAbMenu");
+        Assert.Contains(Tela.GetVisualDescendants().OfType<TextBlock>(), t => t.IsEffectivelyVisible && t.Text == "0.0 m");
+        Pressionar("MarcarPontoAReta");
+        janela.Clicar("Não");
+        Pressionar("MarcarPontoBReta");
+        Assert.Contains(Tela.GetVisualDescendants().OfType<TextBlock>(), t => t.IsEffectivelyVisible && t.Text == StringsVeiculo.ErroMarcandoPontoB);
+        janela.Clicar("Ok");
         Pressionar("MarcarPontoAReta");
         Assert.True(DialogoAberto);
         janela.Clicar("Sim");

@@ -233,6 +233,7 @@ namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.ModeloAplicacao
         private void EncerrarGravacaoLinha()
         {
             pontosLinha.Clear();
+            DistanciaCriacaoAb = 0;
             GravacaoPausada = false;
             GravandoLinha = false;
         }
