@@ -3,9 +3,12 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Solribex.Apresentacao.Avalonia;
+using Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp;
+using Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp.Models;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.ModeloAplicacao;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.Assets;
 using Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo
@@ -89,6 +92,13 @@ namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo
             {
                 PodeSalvar = false;
                 abrirPopUpSalvar?.Execute(null);
+            }
+            else
+            {
+                await DialogHost.Show(
+                    DialogType.Ok,
+                    new PopupConfigParams { TitleText = StringsVeiculo.ErroInesperado, ContentText = StringsVeiculo.AsConfigNaoForamSalvas },
+                    "popupMensagem");
             }
         }
 

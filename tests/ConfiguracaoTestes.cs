@@ -12,6 +12,7 @@ using Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp;
 using Solribex.Maquina.Controlador;
 using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View.ModuloGuia;
 using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Exemplo;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.Assets;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Veiculo;
@@ -99,7 +100,7 @@ public class ConfiguracaoTestes
     }
 
     [AvaloniaFact]
-    public void ControladorDesconectadoRecusaAsVelocidadesESemPopUp()
+    public void ControladorDesconectadoRecusaAsVelocidadesEMostraOPopUpDeErro()
     {
         var janela = AplicacaoTeste.AbrirJanela();
         var tela = Abrir<ApresentacaoConfiguracaoVeiculoVeiculo>(janela, AbrirMenu(janela).ComandoVeiculo);
@@ -109,6 +110,9 @@ public class ConfiguracaoTestes
         janela.Clicar("Salvar");
 
         Assert.False(Dialogo(tela, "SalvarPopUpId").IsDialogOpen);
+        Assert.True(Dialogo(tela, "ErroPopUpId").IsDialogOpen);
+        janela.Clicar("Fechar");
+        Assert.False(Dialogo(tela, "ErroPopUpId").IsDialogOpen);
         Assert.Equal(20, Guardado(janela).VelocidadeMaxima);
         Assert.True(tela.ModeloApresentacao!.SalvarHabilitado);
     }
@@ -162,6 +166,24 @@ public class ConfiguracaoTestes
         var reaberta = Abrir<ApresentacaoConfiguracaoSecaoVeiculo>(janela, menu.ComandoSecoes);
         Assert.Equal("3", Caixa(reaberta, 0).Text);
         Assert.Equal(3f, reaberta.ModeloApresentacao!.Model.LarguraTotalAplicacaoRoboM);
+    }
+
+    [AvaloniaFact]
+    public void SecoesRecusadasPeloControladorMostramOErroNoPopUpDeMensagem()
+    {
+        var janela = AplicacaoTeste.AbrirJanela();
+        var tela = Abrir<ApresentacaoConfiguracaoSecaoVeiculo>(janela, AbrirMenu(janela).ComandoSecoes);
+        janela.Servicos.GetRequiredService<ControladorVeiculo>().Conectado = false;
+
+        Digitar(janela, Caixa(tela, 0), "3");
+        janela.Clicar("Salvar");
+
+        Assert.False(Dialogo(tela, "SalvarPopUpId").IsDialogOpen);
+        Assert.True(Dialogo(tela, "popupMensagem").IsDialogOpen);
+        Assert.Contains(tela.GetVisualDescendants().OfType<TextBlock>(), t => t.Text == StringsVeiculo.AsConfigNaoForamSalvas);
+        janela.Clicar("Ok");
+        Assert.False(Dialogo(tela, "popupMensagem").IsDialogOpen);
+        Assert.Equal(12.5f, Guardado(janela).LarguraSecao);
     }
 
     [AvaloniaFact]

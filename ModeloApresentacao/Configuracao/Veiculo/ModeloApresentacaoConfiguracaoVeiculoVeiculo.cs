@@ -1,6 +1,8 @@
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Solribex.Apresentacao.Avalonia;
+using Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp;
+using Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp.Models;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.ModeloAplicacao;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo;
@@ -71,6 +73,11 @@ namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.
             if (aceitas)
             {
                 SalvarHabilitado = false;
+            }
+            else
+            {
+                // The screen's error pop-up: its host shows its own template.
+                await DialogHost.Show(DialogType.Ok, new PopupConfigParams(), "ErroPopUpId");
             }
 
             return aceitas;
