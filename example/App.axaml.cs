@@ -12,7 +12,13 @@ public class App : Application
     {
         if (ApplicationLifetime is IClassicDesktopStyleApplicationLifetime desktop)
         {
-            desktop.MainWindow = JanelaPrincipal.Criar(Program.Tela, Program.CaminhoDados);
+            var janela = JanelaPrincipal.Criar(Program.Tela, Program.CaminhoDados);
+            if (Program.TelaSemMenu != null)
+            {
+                janela.Abrir(Program.TelaSemMenu);
+            }
+
+            desktop.MainWindow = janela;
         }
 
         base.OnFrameworkInitializationCompleted();

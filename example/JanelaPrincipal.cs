@@ -12,9 +12,11 @@ using Solribex.Framework.Infraestrutura.ServiceLocatorUtil;
 using Solribex.Maquina.Controlador;
 using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.DependencyInversion;
 using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View;
+using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View.Dados;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Dados;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.ModuloGuia;
 using Solribex.Maquina.Dados;
 using Solribex.Maquina.Trabalhos;
@@ -88,6 +90,20 @@ public class JanelaPrincipal : Window, IServicoNavegacao
                 break;
             default:
                 NavegarPorNome(tela.ToString());
+                break;
+        }
+    }
+
+    /// <summary>Opens, as the host program does, a registered screen that no screen of the module leads to.</summary>
+    public void Abrir(string tela)
+    {
+        switch (tela)
+        {
+            case nameof(ApresentacaoMapa):
+                Navegar<ModeloApresentacaoMapa>(Servicos.GetRequiredService<RepositorioTrabalhos>().IdentidadeTrabalhoAtual);
+                break;
+            case nameof(ApresentacaoConfiguracaoDadosMapaTrabalho):
+                Navegar<ModeloApresentacaoConfiguracaoDadosMapaTrabalho>();
                 break;
         }
     }

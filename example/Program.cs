@@ -2,15 +2,19 @@ using System;
 using System.IO;
 using Avalonia;
 using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View;
+using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View.Dados;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Exemplo;
 
 /// <summary>
-/// Uso: Exemplo [TelaApresentacaoConfiguracaoGuia|TelaApresentacaoNavegacaoGuiaMapa3D] [dados.json]
+/// Uso: Exemplo [TelaApresentacaoConfiguracaoGuia|TelaApresentacaoNavegacaoGuiaMapa3D] [ApresentacaoMapa|ApresentacaoConfiguracaoDadosMapaTrabalho] [dados.json]
 /// </summary>
 public static class Program
 {
     public static TelasVeiculoGuia Tela { get; private set; } = TelasVeiculoGuia.TelaApresentacaoConfiguracaoGuia;
+
+    /// <summary>A registered screen that no screen of the module leads to, opened over the first one.</summary>
+    public static string? TelaSemMenu { get; private set; }
 
     public static string CaminhoDados { get; private set; } = Path.Combine(AppContext.BaseDirectory, "dados-exemplo.json");
 
@@ -22,6 +26,10 @@ public static class Program
             if (Enum.TryParse<TelasVeiculoGuia>(argumento, out var tela))
             {
                 Tela = tela;
+            }
+            else if (argumento is nameof(ApresentacaoMapa) or nameof(ApresentacaoConfiguracaoDadosMapaTrabalho))
+            {
+                TelaSemMenu = argumento;
             }
             else
             {

@@ -8,7 +8,6 @@ using Avalonia.Data;
 using Avalonia.Headless.XUnit;
 using Avalonia.Layout;
 using Avalonia.VisualTree;
-using Microsoft.Extensions.DependencyInjection;
 using Solribex.Apresentacao.Avalonia.Buttons;
 using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Aplicativo.ResourcesGuia;
 using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao;
@@ -92,9 +91,9 @@ public class PartesMenoresTestes
     public void TelaDoMapaDoTrabalhoMostraOTituloEAbreOExpansorComSeusTresBotoes()
     {
         var janela = AplicacaoTeste.AbrirJanela();
-        var tela = janela.Servicos.GetRequiredService<ApresentacaoConfiguracaoDadosMapaTrabalho>();
-        var janelaTela = new Window { Width = 1280, Height = 800, Content = tela };
-        janelaTela.Show();
+        janela.Abrir(nameof(ApresentacaoConfiguracaoDadosMapaTrabalho));
+        var tela = Assert.IsType<ApresentacaoConfiguracaoDadosMapaTrabalho>(janela.TelaAtual);
+        janela.UpdateLayout();
         var expansor = tela.GetVisualDescendants().OfType<ButtonContentExpander>().Single();
         Button[] Botoes() => expansor.GetVisualDescendants().OfType<Button>().Where(b => b is not ToggleButton && b.IsEffectivelyVisible).ToArray();
 
@@ -102,8 +101,8 @@ public class PartesMenoresTestes
         Assert.Empty(Botoes());
 
         var alternar = expansor.GetVisualDescendants().OfType<ToggleButton>().Single();
-        janelaTela.Clicar(alternar);
-        janelaTela.UpdateLayout();
+        janela.Clicar(alternar);
+        janela.UpdateLayout();
 
         Assert.True(expansor.IsExpanded);
         Assert.Equal(3, Botoes().Length);

@@ -49,9 +49,10 @@ public class RelatoriosTestes
         janela.Clicar(cartoes[0]);
         Assert.Equal("Talhão 7 - Soja", Assert.IsType<ApresentacaoRelatorioVeiculo>(janela.TelaAtual).ModeloApresentacao!.NomeTrabalho);
         janela.Voltar();
+        // The map is not offered from this version's selection.
+        Assert.False(cartoes[1].IsEnabled);
         janela.Clicar(cartoes[1]);
-        Assert.Equal(48, Assert.IsType<ApresentacaoMapa>(janela.TelaAtual).GetVisualDescendants().OfType<Mapa3DLightComponent>().Single().Pontos.Count);
-        janela.Voltar();
+        Assert.Same(selecao, janela.TelaAtual);
         janela.Clicar(cartoes[2]);
         Assert.Equal(6, Assert.IsType<ApresentacaoListaDeAlarmesVeiculoGuia>(janela.TelaAtual).ModeloApresentacao!.ListaAlarmesGuia.Count);
         janela.Voltar();
@@ -89,7 +90,8 @@ public class RelatoriosTestes
     public void MapaDesenhaATrilhaAproximaCentralizaERecoloreComALegenda()
     {
         var janela = AplicacaoTeste.AbrirJanela();
-        AbrirSelecao(janela).ModeloApresentacao!.ComandoMapa.Execute(null);
+        var selecao = AbrirSelecao(janela);
+        janela.Abrir(nameof(ApresentacaoMapa));
         Dispatcher.UIThread.RunJobs();
         var tela = Assert.IsType<ApresentacaoMapa>(janela.TelaAtual);
         var modelo = tela.ModeloApresentacao!;
@@ -121,8 +123,10 @@ public class RelatoriosTestes
         Assert.Equal(Brushes.Green, mapa.CorDoPonto(ponto));
         Assert.False(modelo.PodeAlterarLegenda);
 
+        Assert.Equal(48, mapa.Pontos.Count);
+
         modelo.VoltarCommand.Execute(null);
-        Assert.IsType<ApresentacaoSelecaoRelatorios>(janela.TelaAtual);
+        Assert.Same(selecao, janela.TelaAtual);
     }
 
     [AvaloniaFact]
