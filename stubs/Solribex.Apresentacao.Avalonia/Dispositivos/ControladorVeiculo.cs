@@ -17,8 +17,6 @@ namespace Solribex.Maquina.Controlador
         public double Altitude { get; set; }
         /// <summary>km/h</summary>
         public double Velocidade { get; set; }
-        /// <summary>Degrees from north.</summary>
-        public double Heading { get; set; }
         /// <summary>GGA fix quality: 0 none, 1 GPS, 2 DGPS, 4 RTK fixed, 5 RTK float.</summary>
         public int Qualidade { get; set; }
         public int Satelites { get; set; }
