@@ -1,7 +1,7 @@
 namespace Solribex.Maquina.Controladores.ModeloAplicacao
 {
     /// <summary>
-    /// Uma seção do implemento: sua posição na barra e sua largura em metros.
+    /// An implement section: its position on the bar and its width in meters.
     /// </summary>
     public class ConfiguracaoSecao : Notificador
     {

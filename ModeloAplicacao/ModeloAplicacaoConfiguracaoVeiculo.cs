@@ -5,7 +5,7 @@ using Solribex.Maquina.Controlador;
 namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo
 {
     /// <summary>
-    /// Configurações do veículo, da barra de luz e das seções, tal como o controlador as guarda.
+    /// Vehicle, light bar and section settings, as the controller stores them.
     /// </summary>
     public class ModeloAplicacaoConfiguracaoVeiculo
     {
@@ -16,10 +16,10 @@ namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo
             this.controladorVeiculo = controladorVeiculo;
         }
 
-        /// <summary>Uma cópia das configurações que o controlador guarda.</summary>
+        /// <summary>A copy of the settings the controller stores.</summary>
         public ConfiguracaoControlador Configuracao => controladorVeiculo.Configuracao;
 
-        /// <summary>Aplica a alteração às configurações atuais e as grava; devolve se o controlador as aceitou.</summary>
+        /// <summary>Applies the change to the current settings and saves them; returns whether the controller accepted them.</summary>
         public Task<bool> Gravar(Action<ConfiguracaoControlador> alteracao)
         {
             var configuracao = controladorVeiculo.Configuracao;

@@ -5,7 +5,7 @@ using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.ModeloAplicacaoCont
 namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo
 {
     /// <summary>
-    /// Registra os modelos de aplicação do veículo: um só para todo o programa.
+    /// Registers the vehicle application models: a single one for the whole program.
     /// </summary>
     public class ModeloAplicacaoVeiculoContainerRegistration : ImmutableContainerBuilder
     {

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 namespace Solribex.Maquina.Controladores.ModeloAplicacao
 {
     /// <summary>
-    /// Base dos modelos que as telas vinculam: avisa a mudança de uma propriedade.
+    /// Base for the models that screens bind to: notifies a property change.
     /// </summary>
     public abstract class Notificador : INotifyPropertyChanged
     {
@@ -14,7 +14,7 @@ namespace Solribex.Maquina.Controladores.ModeloAplicacao
         protected void OnPropertyChanged([CallerMemberName] string? propriedade = null) =>
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propriedade));
 
-        /// <summary>Guarda o valor e avisa a mudança; devolve false quando o valor não mudou.</summary>
+        /// <summary>Stores the value and notifies the change; returns false when the value did not change.</summary>
         protected bool Definir<T>(ref T campo, T valor, [CallerMemberName] string? propriedade = null)
         {
             if (EqualityComparer<T>.Default.Equals(campo, valor))

@@ -9,12 +9,13 @@ using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.ModeloAplicacao;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.Assets;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Veiculo;
 using Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo
 {
     /// <summary>
-    /// Largura das seções, lida do controlador e gravada nele, com a largura total e os deslocamentos.
+    /// Section width, read from the controller and saved to it, with the total width and the offsets.
     /// </summary>
     public class ModeloApresentacaoConfiguracaoSecaoVeiculo : Notificador, IModeloTela<IdentidadeTipoControlador[]>
     {
@@ -30,12 +31,12 @@ namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo
             salvar = new SynchronizedCommand(Salvar);
             EvCancelar = new SynchronizedCommand(navegacao.Voltar);
             OnCoordenadasVerticais = new SynchronizedCommand(() => navegacao.NavegarPorNome("DeslocamentoVertical"));
-            OnCoordenadasHorizontais = new SynchronizedCommand(() => navegacao.NavegarPorNome("DeslocamentoHorizontal"));
+            OnCoordenadasHorizontais = new SynchronizedCommand(() => navegacao.NavegarPorNome(ModeloApresentacaoTelaSelecaoConfiguracaoVeiculoGps.TelaDeslocamentoHorizontal));
         }
 
         public ModeloSecao Model { get; } = new();
 
-        /// <summary>A largura de cada seção; vazia, não há o que salvar.</summary>
+        /// <summary>The width of each section; when empty, there is nothing to save.</summary>
         public float? LarguraMinimaSecaoRoboM
         {
             get => larguraMinimaSecaoRoboM;
@@ -52,8 +53,8 @@ namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo
         public bool PodeSalvar { get => podeSalvar; set => Definir(ref podeSalvar, value); }
 
         /// <summary>
-        /// A tela entrega aqui o comando que abre o pop-up de sucesso; o botão Salvar recebe de volta
-        /// o comando que grava a largura e então abre esse pop-up.
+        /// The screen hands in here the command that opens the success pop-up; the Salvar button gets back
+        /// the command that saves the width and then opens that pop-up.
         /// </summary>
         public ICommand? ShowPopUpSalvar
         {
@@ -108,10 +109,10 @@ namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo
             private float deslocamentoFrontalM;
             private float deslocamentoLateralM;
 
-            /// <summary>As seções do implemento, todas com a mesma largura.</summary>
+            /// <summary>The implement's sections, all with the same width.</summary>
             public ObservableCollection<ConfiguracaoSecao> Secoes { get; } = new();
 
-            /// <summary>A soma das larguras das seções; vazia quando a largura está.</summary>
+            /// <summary>The sum of the section widths; empty when the width is empty.</summary>
             public float? LarguraTotalAplicacaoRoboM { get => larguraTotalAplicacaoRoboM; private set => Definir(ref larguraTotalAplicacaoRoboM, value); }
             public float DeslocamentoFrontalM { get => deslocamentoFrontalM; set => Definir(ref deslocamentoFrontalM, value); }
             public float DeslocamentoLateralM { get => deslocamentoLateralM; set => Definir(ref deslocamentoLateralM, value); }

@@ -9,7 +9,7 @@ using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Modu
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo
 {
     /// <summary>
-    /// Registra os modelos de apresentação das telas; cada tela aberta recebe um modelo novo.
+    /// Registers the screens' presentation models; each opened screen gets a new model.
     /// </summary>
     public class ModeloApresentacaoVeiculoContainerRegistration : ImmutableContainerBuilder
     {

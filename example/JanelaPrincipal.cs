@@ -24,8 +24,8 @@ using Solribex.Maquina.Trabalhos;
 namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Exemplo;
 
 /// <summary>
-/// A janela do programa hospedeiro: monta o contêiner, mostra uma tela e faz as trocas de tela
-/// que os modelos pedem.
+/// The host program's window: builds the container, shows a screen and makes the screen changes
+/// the models ask for.
 /// </summary>
 public class JanelaPrincipal : Window, IServicoNavegacao
 {
@@ -45,7 +45,7 @@ public class JanelaPrincipal : Window, IServicoNavegacao
         painel.Children.Add(aviso);
         painel.Children.Add(conteudo);
         Content = painel;
-        // A tecla Esc é o voltar do programa, também nas telas sem botão Voltar.
+        // The Esc key is the program's back, also on the screens without a Voltar button.
         KeyDown += (_, e) => { if (e.Key == Avalonia.Input.Key.Escape) Voltar(); };
 
         var dados = DadosExemplo.Carregar(caminhoDados);
@@ -64,10 +64,10 @@ public class JanelaPrincipal : Window, IServicoNavegacao
 
     public IServiceProvider Servicos { get; }
 
-    /// <summary>A tela mostrada agora.</summary>
+    /// <summary>The screen shown now.</summary>
     public Control? TelaAtual => telas.Count > 0 ? telas.Peek() : null;
 
-    /// <summary>O nome da última tela pedida que é do programa principal, e não deste módulo.</summary>
+    /// <summary>The name of the last screen asked for that belongs to the host program, not to this module.</summary>
     public string? TelaExterna { get; private set; }
 
     public static JanelaPrincipal Criar(TelasVeiculoGuia tela, string caminhoDados)
@@ -77,7 +77,7 @@ public class JanelaPrincipal : Window, IServicoNavegacao
         return janela;
     }
 
-    /// <summary>Abre a tela que o valor de TelasVeiculoGuia nomeia.</summary>
+    /// <summary>Opens the screen the TelasVeiculoGuia value names.</summary>
     public void Abrir(TelasVeiculoGuia tela)
     {
         switch (tela)
@@ -116,7 +116,7 @@ public class JanelaPrincipal : Window, IServicoNavegacao
         Mostrar();
     }
 
-    /// <summary>Este exemplo só tem as telas do módulo: avisa e fica na tela atual.</summary>
+    /// <summary>This example only has the module's screens: shows a warning and stays on the current screen.</summary>
     public void NavegarPorNome(string nomeTela, object? parametro = null)
     {
         TelaExterna = nomeTela;
@@ -124,7 +124,7 @@ public class JanelaPrincipal : Window, IServicoNavegacao
         aviso.IsVisible = true;
     }
 
-    /// <summary>Volta à tela anterior, com seu estado; na primeira tela, fica nela.</summary>
+    /// <summary>Returns to the previous screen, with its state; on the first screen, stays there.</summary>
     public void Voltar()
     {
         if (telas.Count > 1)
@@ -135,8 +135,8 @@ public class JanelaPrincipal : Window, IServicoNavegacao
     }
 
     /// <summary>
-    /// O arquivo de dados faz as vezes da ligação com o controlador: quando é salvo de novo, a posição,
-    /// o status do GPS e a conexão que ele traz chegam ao controlador.
+    /// The data file stands in for the link to the controller: when it is saved again, the position,
+    /// the GPS status and the connection it holds reach the controller.
     /// </summary>
     private void AcompanharDados(string caminho, ControladorVeiculo controlador)
     {
@@ -152,7 +152,7 @@ public class JanelaPrincipal : Window, IServicoNavegacao
             }
             catch (Exception erro) when (erro is IOException or JsonException)
             {
-                // O arquivo ainda está sendo escrito: o próximo aviso de mudança o lê inteiro.
+                // The file is still being written: the next change notice reads it whole.
             }
         });
     }

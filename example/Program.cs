@@ -7,7 +7,7 @@ using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View.Dado
 namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Exemplo;
 
 /// <summary>
-/// Uso: Exemplo [TelaApresentacaoConfiguracaoGuia|TelaApresentacaoNavegacaoGuiaMapa3D] [ApresentacaoMapa|ApresentacaoConfiguracaoDadosMapaTrabalho] [dados.json]
+/// Usage: Exemplo [TelaApresentacaoConfiguracaoGuia|TelaApresentacaoNavegacaoGuiaMapa3D] [ApresentacaoMapa|ApresentacaoConfiguracaoDadosMapaTrabalho] [dados.json]
 /// </summary>
 public static class Program
 {

@@ -69,18 +69,29 @@ public class AlarmesTestes
         Assert.Empty(modelo.ListaAlarmesGuia.Intersect(primeira));
     }
 
+    /// <summary>Each column sorts by the name of an alarm property; the order covers every page and starts on the first.</summary>
     [AvaloniaFact]
     public void CabecalhoOrdenaTodosOsAlarmesEInverteNoSegundoClique()
     {
         var janela = AplicacaoTeste.AbrirJanela();
         var tela = AbrirLista(janela);
         var modelo = tela.ModeloApresentacao!;
+        Assert.All(tela.GetVisualDescendants().OfType<DataGrid>().Single().Columns, c => Assert.NotNull(typeof(AlarmeGuia).GetProperty(c.SortMemberPath)));
         var cabecalho = tela.GetVisualDescendants().OfType<DataGridColumnHeader>().Single(c => Equals(c.Content, StringsVeiculo.Prioridade));
+        modelo.ProximaPaginaAlarmesCommand.Execute(null);
 
         janela.Clicar(cabecalho);
-        Assert.Equal(new[] { 1, 1, 1, 1, 2, 2 }, modelo.ListaAlarmesGuia.Select(a => a.Prioridade));
+        Assert.Equal(1, modelo.PaginaAtual);
+        var prioridades = modelo.ListaAlarmesGuia.Select(a => a.Prioridade).ToList();
+        modelo.ProximaPaginaAlarmesCommand.Execute(null);
+        prioridades.AddRange(modelo.ListaAlarmesGuia.Select(a => a.Prioridade));
+        modelo.ProximaPaginaAlarmesCommand.Execute(null);
+        prioridades.AddRange(modelo.ListaAlarmesGuia.Select(a => a.Prioridade));
+        Assert.Equal(14, prioridades.Count);
+        Assert.Equal(prioridades.Order(), prioridades);
 
         janela.Clicar(cabecalho);
+        Assert.Equal(1, modelo.PaginaAtual);
         Assert.All(modelo.ListaAlarmesGuia, a => Assert.Equal(3, a.Prioridade));
     }
 
@@ -136,35 +147,6 @@ public class AlarmesTestes
 
         Assert.Empty(modelo.ListaAlarmesGuia);
         Assert.Equal((0, 0), (modelo.PaginaAtual, modelo.TotalPaginaAlarmesGuia));
-    }
-
-    [AvaloniaFact]
-    public void OrdemValeParaTodasAsPaginasEComecaNaPrimeira()
-    {
-        var modelo = AbrirLista(AplicacaoTeste.AbrirJanela()).ModeloApresentacao!;
-        modelo.ProximaPaginaAlarmesCommand.Execute(null);
-
-        modelo.Ordenar("Date");
-        Assert.Equal(1, modelo.PaginaAtual);
-        var datas = modelo.ListaAlarmesGuia.Select(a => a.Date).ToList();
-        modelo.ProximaPaginaAlarmesCommand.Execute(null);
-        datas.AddRange(modelo.ListaAlarmesGuia.Select(a => a.Date));
-        modelo.ProximaPaginaAlarmesCommand.Execute(null);
-        datas.AddRange(modelo.ListaAlarmesGuia.Select(a => a.Date));
-
-        Assert.Equal(14, datas.Count);
-        Assert.Equal(datas.OrderBy(d => d), datas);
-    }
-
-    /// <summary>Each column sorts by the name of an alarm property.</summary>
-    [AvaloniaFact]
-    public void ColunasOrdenamPorPropriedadesDoAlarme()
-    {
-        var tela = AbrirLista(AplicacaoTeste.AbrirJanela());
-
-        var colunas = tela.GetVisualDescendants().OfType<DataGrid>().Single().Columns;
-
-        Assert.All(colunas, c => Assert.NotNull(typeof(AlarmeGuia).GetProperty(c.SortMemberPath)));
     }
 
     [AvaloniaTheory]

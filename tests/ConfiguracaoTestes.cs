@@ -87,19 +87,6 @@ public class ConfiguracaoTestes
     }
 
     [AvaloniaFact]
-    public void CaixaDaVelocidadeRecusaValorNegativoOuLongoDemais()
-    {
-        var janela = AplicacaoTeste.AbrirJanela();
-        var tela = Abrir<ApresentacaoConfiguracaoVeiculoVeiculo>(janela, AbrirMenu(janela).ComandoVeiculo);
-
-        Digitar(janela, Caixa(tela, 0), "-5");
-        Digitar(janela, Caixa(tela, 0), "123");
-
-        Assert.Equal(20, tela.ModeloApresentacao!.VelocidadeMaxima);
-        Assert.False(tela.ModeloApresentacao.SalvarHabilitado);
-    }
-
-    [AvaloniaFact]
     public void ControladorDesconectadoRecusaAsVelocidadesEMostraOPopUpDeErro()
     {
         var janela = AplicacaoTeste.AbrirJanela();

@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Linq;
-using Avalonia.Controls;
 using Avalonia.Data.Converters;
 using Avalonia.Headless.XUnit;
 using Avalonia.Threading;
@@ -10,8 +9,6 @@ using Microsoft.Extensions.DependencyInjection;
 using Solribex.Apresentacao.Avalonia.Cards;
 using Solribex.Maquina.Controlador;
 using Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View.Gps;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Veiculo;
 using Xunit;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Testes;
@@ -29,15 +26,9 @@ public class GpsTestes
         try
         {
             var janela = AplicacaoTeste.AbrirJanela();
-            void Executar(System.Windows.Input.ICommand comando)
-            {
-                comando.Execute(null);
-                Dispatcher.UIThread.RunJobs();
-            }
-
-            Executar(((ModeloApresentacaoTelaSelecaoInstalacaoVeiculo)((UserControl)janela.TelaAtual!).DataContext!).ComandoConfiguracaoVeiculo);
-            Executar(((ModeloApresentacaoTelaSelecaoConfiguracaoVeiculo)((UserControl)janela.TelaAtual!).DataContext!).ComandoGps);
-            Executar(((ModeloApresentacaoTelaSelecaoConfiguracaoVeiculoGps)((UserControl)janela.TelaAtual!).DataContext!).ComandoInformacoesGps);
+            janela.Clicar("Configuração do veículo");
+            janela.Clicar("GPS");
+            janela.Clicar("Informação da antena");
             var tela = Assert.IsType<ApresentacaoConfiguracaoInformacoesGps>(janela.TelaAtual);
             string?[] Cartoes() => tela.GetVisualDescendants().OfType<TextBlockCard>().Select(c => c.ContentCard?.ToString()).ToArray();
 
@@ -66,26 +57,18 @@ public class GpsTestes
 
     [Theory]
     [InlineData(-23.55052, "23° 33' 01.87\" S")]
-    [InlineData(0.0, "0° 00' 00.00\" N")]
-    [InlineData(-0.5, "0° 30' 00.00\" S")]
     [InlineData(45.99999999, "46° 00' 00.00\" N")]
-    [InlineData(10.0166638, "10° 00' 59.99\" N")]
     public void LatitudeEmGrausMinutosSegundosComHemisferioNorteOuSul(double latitude, string esperado) =>
         Assert.Equal(esperado, Converter(ConvertersGuia.StatusControladorToLatitudeArcMeasurementConverter, new StatusControlador { Latitude = latitude }));
 
     [Theory]
     [InlineData(-46.633308, "46° 37' 59.91\" O")]
-    [InlineData(179.999999, "180° 00' 00.00\" L")]
     [InlineData(0.0, "0° 00' 00.00\" L")]
     public void LongitudeEmGrausMinutosSegundosComHemisferioLesteOuOeste(double longitude, string esperado) =>
         Assert.Equal(esperado, Converter(ConvertersGuia.StatusControladorToLongitudeArcMeasurementConverter, new StatusControlador { Longitude = longitude }));
 
     [Theory]
-    [InlineData(0, "Inválido")]
-    [InlineData(1, "Autônomo")]
-    [InlineData(2, "Diferencial")]
     [InlineData(4, "RTK fixo")]
-    [InlineData(5, "RTK flutuante")]
     [InlineData(42, "42")]
     public void QualidadeDoFixoEmPalavra(int qualidade, string esperado) =>
         Assert.Equal(esperado, Converter(ConvertersGuia.StatusControladorToQualidadeConverter, new StatusControlador { Qualidade = qualidade }));

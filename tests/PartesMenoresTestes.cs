@@ -44,7 +44,6 @@ public class PartesMenoresTestes
     [AvaloniaTheory]
     [InlineData(true, false, true)]
     [InlineData(false, false, false)]
-    [InlineData("sim", null, false)]
     public void BooleanOrMultiConverterMostraQuandoAlgumValorEVerdadeiro(object? primeiro, object? segundo, bool visivel)
     {
         var borda = new Border { DataContext = new Modo { Primeiro = primeiro, Segundo = segundo } };

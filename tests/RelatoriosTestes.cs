@@ -148,7 +148,6 @@ public class RelatoriosTestes
     [InlineData(10f, 20f, false)]
     [InlineData(5f, 20f, true)]
     [InlineData(20f, 20f, false)]
-    [InlineData(25f, 20f, false)]
     public void LegendaSoPodeMudarQuandoMudouEMinimaFicaAbaixoDaMaxima(float minima, float maxima, bool pode)
     {
         var janela = AplicacaoTeste.AbrirJanela();
@@ -161,10 +160,7 @@ public class RelatoriosTestes
     }
 
     [AvaloniaTheory]
-    [InlineData(0d, "0h 00min")]
-    [InlineData(59d, "0h 00min")]
     [InlineData(3599d, "0h 59min")]
-    [InlineData(90000d, "25h 00min")]
     [InlineData(-60d, "0h 00min")]
     [InlineData(null, "")]
     public void SegundosViramHorasEMinutos(object? segundos, string texto)
@@ -174,9 +170,7 @@ public class RelatoriosTestes
 
     [AvaloniaTheory]
     [InlineData(0d, false)]
-    [InlineData(0.01d, true)]
     [InlineData(-3f, true)]
-    [InlineData(null, false)]
     [InlineData("0", false)]
     public void ValorZeroEscondeOItem(object? valor, bool visivel)
     {

@@ -1,4 +1,4 @@
-// Textos das telas do veículo.
+// Text for the vehicle screens.
 namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.Assets
 {
     public static class StringsVeiculo

@@ -1,7 +1,7 @@
 namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.Enums
 {
     /// <summary>
-    /// Lado da máquina em que a bordadura é traçada: à esquerda, no centro (simétrico) ou à direita.
+    /// Side of the machine on which the border is drawn: left, center (symmetric) or right.
     /// </summary>
     public enum BufferBordadura
     {

@@ -1,7 +1,7 @@
 namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.Enums
 {
     /// <summary>
-    /// Tipo da linha de orientação: curva AB, reta AB ou curva livre.
+    /// Guidance line type: AB curve, AB straight line or free curve.
     /// </summary>
     public enum TipoLinha
     {

@@ -1,8 +1,8 @@
 namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.Utils
 {
     /// <summary>
-    /// Geometria (texto de caminho) dos ícones do menu direito da tela de orientação: formas simples
-    /// no lugar dos desenhos do produto.
+    /// Geometry (path text) of the icons in the guidance screen's right menu: simple shapes
+    /// in place of the product's drawings.
     /// </summary>
     public static class ButtonIconPaths
     {

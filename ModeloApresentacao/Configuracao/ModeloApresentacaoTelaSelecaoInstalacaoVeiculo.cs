@@ -10,7 +10,7 @@ using Solribex.Maquina.Trabalhos;
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao
 {
     /// <summary>
-    /// Tela de instalação: leva à configuração do veículo ou aos relatórios do trabalho atual.
+    /// Installation screen: leads to the vehicle configuration or to the current work's reports.
     /// </summary>
     public class ModeloApresentacaoTelaSelecaoInstalacaoVeiculo : Notificador, IModeloTela<IdentidadeTipoControlador[]>
     {

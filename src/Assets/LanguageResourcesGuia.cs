@@ -1,4 +1,4 @@
-// Títulos dos cartões da tela de informações do GPS.
+// Titles of the cards on the GPS information screen.
 namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.Assets
 {
     public static class LanguageResourcesGuia

@@ -1,4 +1,4 @@
-// Textos das telas de configuração do veículo (versão View/Veiculo).
+// Texts of the vehicle configuration screens (View/Veiculo version).
 namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.Assets
 {
     public static class LanguageResourcesVeiculo2

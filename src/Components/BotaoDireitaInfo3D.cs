@@ -7,8 +7,8 @@ using Solribex.Apresentacao.Avalonia;
 namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.Components;
 
 /// <summary>
-/// Uma entrada do menu direito da tela de orientação: nome, ação, ícone, texto e medidas do botão.
-/// Margens chegam como texto ("esquerda, cima, direita, baixo") e passam pelo StringToThicknessConverter.
+/// An entry of the guidance screen's right menu: the button's name, action, icon, text and sizes.
+/// Margins come as text ("left, top, right, bottom") and go through the StringToThicknessConverter.
 /// </summary>
 public class BotaoDireitaInfo3D : INotifyPropertyChanged
 {

@@ -8,13 +8,13 @@ using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Modu
 namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.Components;
 
 /// <summary>
-/// O que a marcação precisa além do código da tela: os painéis e modelos de item escritos em código
-/// e os cliques que levam às funções privadas, como Button_OnClick faz com FuncaoRealinharMenu.
+/// What the markup needs besides the screen's code: the item panels and item templates written in code
+/// and the clicks that lead to the private functions, as Button_OnClick does with FuncaoRealinharMenu.
 /// </summary>
 public partial class NavegacaoComBarraDireitaGuia3D : UserControl<ModeloApresentacaoBarraDireitaGuia3D, Void, Void>, INotifyPropertyChanged
 {
     /// <summary>
-    /// O menu direito usa ModeloPainelItens e CriarBotaoGuia; a lista das linhas AB, XamlClosure_2.
+    /// The right menu uses ModeloPainelItens and CriarBotaoGuia; the list of AB lines, XamlClosure_2.
     /// </summary>
     protected override void OnInitialized()
     {

@@ -465,8 +465,8 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.Compo
         }
 
         /// <summary>
-        /// Menu das bandeiras: marcar bandeira, mostrar ou ocultar as bandeiras (conforme
-        /// ExibirImagemBandeira) e voltar.
+        /// Flags menu: mark flag, show or hide the flags (according to
+        /// ExibirImagemBandeira) and back.
         /// </summary>
         private Task FuncaoBandeiraMenu()
         {

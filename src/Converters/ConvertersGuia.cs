@@ -8,15 +8,15 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.Conve
 
 public static class ConvertersGuia
 {
-    /// <summary>Cor em pincel sólido; o que não é cor não dá pincel.</summary>
+    /// <summary>A colour as a solid brush; what is not a colour gives no brush.</summary>
     public static readonly IValueConverter ColorToIbrushConverter =
         new FuncValueConverter<object?, IBrush?>(valor => valor is Color cor ? new ImmutableSolidColorBrush(cor) : null);
 
-    /// <summary>Número diferente de zero em verdadeiro, para esconder o item de valor zero; nulo é falso.</summary>
+    /// <summary>A non-zero number as true, to hide the item whose value is zero; null is false.</summary>
     public static readonly IValueConverter FloatToBoolConverter =
         new FuncValueConverter<object?, bool>(valor => Numero(valor) is { } numero && numero != 0);
 
-    /// <summary>Prioridade do alarme (1 baixa, 2 média, 3 alta) na cor de fundo da sua etiqueta.</summary>
+    /// <summary>The alarm's priority (1 low, 2 medium, 3 high) as the background colour of its label.</summary>
     public static readonly IValueConverter PrioridadeToBackgroundConverter =
         new FuncValueConverter<object?, IBrush>(valor => valor switch
         {
@@ -26,7 +26,7 @@ public static class ConvertersGuia
             _ => Brushes.Transparent,
         });
 
-    /// <summary>Prioridade do alarme na cor do texto que contrasta com o fundo dela.</summary>
+    /// <summary>The alarm's priority as the text colour that contrasts with its background.</summary>
     public static readonly IValueConverter PrioridadeToForegroundConverter =
         new FuncValueConverter<object?, IBrush>(valor => valor switch
         {
@@ -35,7 +35,7 @@ public static class ConvertersGuia
             _ => Brushes.White,
         });
 
-    /// <summary>Segundos em "5h 30min"; os segundos que não fecham um minuto não contam.</summary>
+    /// <summary>Seconds as "5h 30min"; the seconds that do not make up a minute are not counted.</summary>
     public static readonly IValueConverter SecondToHourToStringConverter =
         new FuncValueConverter<object?, string>(valor =>
         {
@@ -48,15 +48,15 @@ public static class ConvertersGuia
             return $"{minutos / 60}h {minutos % 60:00}min";
         });
 
-    /// <summary>Texto de caminho em geometria; texto vazio não dá geometria.</summary>
+    /// <summary>Path text as a geometry; empty text gives no geometry.</summary>
     public static readonly IValueConverter StringToGeometryConverter =
         new FuncValueConverter<string?, Geometry?>(texto => string.IsNullOrWhiteSpace(texto) ? null : StreamGeometry.Parse(texto));
 
-    /// <summary>"esquerda, cima, direita, baixo" em margem; texto vazio dá margem zero.</summary>
+    /// <summary>"left, top, right, bottom" as a margin; empty text gives a zero margin.</summary>
     public static readonly IValueConverter StringToThicknessConverter =
         new FuncValueConverter<string?, Thickness>(texto => string.IsNullOrWhiteSpace(texto) ? default : Thickness.Parse(texto));
 
-    /// <summary>O valor de um tipo numérico; nulo para qualquer outro.</summary>
+    /// <summary>The value of a numeric type; null for any other.</summary>
     private static double? Numero(object? valor) =>
         valor is IConvertible convertivel && convertivel.GetTypeCode() is >= TypeCode.SByte and <= TypeCode.Decimal
             ? convertivel.ToDouble(null)

@@ -5,8 +5,8 @@ using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.Enums;
 namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.ModeloAplicacaoControlador.VeiculoGuia
 {
     /// <summary>
-    /// Uma linha de orientação guardada: seu nome, tipo e os pontos por onde passa.
-    /// A lista de linhas guardadas mostra o nome.
+    /// A stored guidance line: its name, type and the points it passes through.
+    /// The list of stored lines shows the name.
     /// </summary>
     public record LinhaGuia(string Nome, TipoLinha Tipo, IReadOnlyList<Posicao> Pontos)
     {

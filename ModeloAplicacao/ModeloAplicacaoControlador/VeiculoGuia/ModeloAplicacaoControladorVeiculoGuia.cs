@@ -10,12 +10,12 @@ using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.Enums;
 namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.ModeloAplicacaoControlador.VeiculoGuia
 {
     /// <summary>
-    /// Estado da orientação do veículo: linhas AB, curva livre, bordadura, bandeiras e modos de vista.
-    /// Os pontos vêm da posição que o controlador informa a cada movimento da máquina.
+    /// Vehicle guidance state: AB lines, free curve, border, flags and view modes.
+    /// The points come from the position the controller reports on each machine movement.
     /// </summary>
     public class ModeloAplicacaoControladorVeiculoGuia : Notificador
     {
-        /// <summary>Uma bordadura precisa de ao menos três pontos para fechar uma área.</summary>
+        /// <summary>A border needs at least three points to enclose an area.</summary>
         private const int MinimoPontosBordadura = 3;
 
         private readonly ControladorVeiculo controladorVeiculo;
@@ -76,7 +76,7 @@ namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.ModeloAplicacao
                 }
             });
             ComandoIniciarBordadura = new SynchronizedCommand(IniciarBordadura);
-            // O menu da bordadura toma o lugar dos menus de linha: a linha por terminar é deixada.
+            // The border menu takes the place of the line menus: the unfinished line is dropped.
             ComandoIniciarMenuBordadura = new SynchronizedCommand(EncerrarGravacaoLinha);
             ComandoMarcarBandeira = new SynchronizedCommand(() =>
             {
@@ -103,7 +103,7 @@ namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.ModeloAplicacao
                 else if (GravandoLinha)
                 {
                     GravacaoPausada = !GravacaoPausada;
-                    // Ao retomar, a linha segue de onde a máquina está: o trecho andado em pausa não conta.
+                    // On resuming, the line continues from where the machine is: the stretch driven while paused does not count.
                     if (!GravacaoPausada)
                     {
                         pontosLinha.Add(Posicao);
@@ -128,32 +128,32 @@ namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.ModeloAplicacao
         public event Action? NotifyBordaduraCriada;
         public event Action? NotifyLinhaCriada;
 
-        /// <summary>O controlador do veículo; nulo enquanto nenhum está conectado.</summary>
+        /// <summary>The vehicle controller; null while none is connected.</summary>
         public ControladorVeiculo? Controlador => controladorVeiculo.Conectado ? controladorVeiculo : null;
 
-        /// <summary>A posição da máquina, tal como o controlador a informa.</summary>
+        /// <summary>The machine's position, as the controller reports it.</summary>
         public Posicao Posicao => controladorVeiculo.Posicao;
 
         public TipoLinha TipoLinha { get => tipoLinha; private set => Definir(ref tipoLinha, value); }
 
-        /// <summary>Verdadeiro do ponto A (ou do início da curva livre) até a linha ser criada ou deixada.</summary>
+        /// <summary>True from point A (or the start of the free curve) until the line is created or dropped.</summary>
         public bool GravandoLinha { get => gravandoLinha; private set => Definir(ref gravandoLinha, value); }
 
         public bool GravacaoPausada { get => gravacaoPausada; private set => Definir(ref gravacaoPausada, value); }
 
-        /// <summary>Metros percorridos desde o ponto A, contados só enquanto a gravação não está pausada.</summary>
+        /// <summary>Meters travelled since point A, counted only while recording is not paused.</summary>
         public double DistanciaCriacaoAb { get => distanciaCriacaoAb; private set => Definir(ref distanciaCriacaoAb, value); }
 
         public bool LinhaAbCriada { get => linhaAbCriada; private set => Definir(ref linhaAbCriada, value); }
 
-        /// <summary>A linha que orienta a máquina agora.</summary>
+        /// <summary>The line guiding the machine now.</summary>
         public LinhaGuia? LinhaAtual { get => linhaAtual; private set => Definir(ref linhaAtual, value); }
 
         public ObservableCollection<LinhaGuia> LinhasGuardadas { get; } = new();
 
         public LinhaGuia? LinhaGuardadaSelecionada { get => linhaGuardadaSelecionada; set => Definir(ref linhaGuardadaSelecionada, value); }
 
-        /// <summary>Falso enquanto só a linha selecionada deve aparecer no mapa.</summary>
+        /// <summary>False while only the selected line should appear on the map.</summary>
         public bool ShowAllLines { get => showAllLines; set => Definir(ref showAllLines, value); }
 
         public bool CriandoBordadura { get => criandoBordadura; private set => Definir(ref criandoBordadura, value); }
@@ -164,10 +164,10 @@ namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.ModeloAplicacao
 
         public bool IsBordaduraVisible { get => isBordaduraVisible; private set => Definir(ref isBordaduraVisible, value); }
 
-        /// <summary>Os pontos da última bordadura fechada.</summary>
+        /// <summary>The points of the last closed border.</summary>
         public IReadOnlyList<Posicao> Bordadura { get => bordadura; private set => Definir(ref bordadura, value); }
 
-        /// <summary>Lado do implemento por onde a bordadura passa.</summary>
+        /// <summary>Side of the implement the border runs along.</summary>
         public BufferBordadura BufferBordadura { get => bufferBordadura; set => Definir(ref bufferBordadura, value); }
 
         public ObservableCollection<Posicao> Bandeiras { get; } = new();
@@ -238,7 +238,7 @@ namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.ModeloAplicacao
             GravandoLinha = false;
         }
 
-        /// <summary>A reta AB guarda só os pontos A e B; as curvas guardam todo o caminho.</summary>
+        /// <summary>The AB straight line stores only points A and B; the curves store the whole path.</summary>
         private void CriarLinha()
         {
             var pontos = TipoLinha == TipoLinha.RetaAb
@@ -319,8 +319,8 @@ namespace Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo.ModeloAplicacao
         }
 
         /// <summary>
-        /// O ponto da bordadura fica na ponta do implemento do lado escolhido (metade da largura
-        /// de todas as seções), ou no centro da máquina quando simétrico.
+        /// The border point lies at the implement's tip on the chosen side (half the width
+        /// of all sections), or at the machine's center when symmetric.
         /// </summary>
         private Posicao PontoBordadura(Posicao posicao)
         {

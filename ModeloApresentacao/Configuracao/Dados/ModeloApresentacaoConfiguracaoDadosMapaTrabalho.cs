@@ -3,7 +3,7 @@ using Solribex.Maquina.Controladores.ModeloAplicacao;
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Dados
 {
     /// <summary>
-    /// Tela de dados do mapa do trabalho: o título e o expansor com os botões de vista.
+    /// Work map data screen: the title and the expander with the view buttons.
     /// </summary>
     public class ModeloApresentacaoConfiguracaoDadosMapaTrabalho : Notificador
     {

@@ -14,12 +14,12 @@ using Solribex.Maquina.Trabalhos;
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Dados
 {
     /// <summary>
-    /// Alarmes de um trabalho, filtrados por tipo, ordenados por uma coluna e mostrados por página.
+    /// A work's alarms, filtered by type, sorted by a column and shown page by page.
     /// </summary>
     public class ModeloApresentacaoListaDeAlarmesVeiculoGuia : Notificador, IModeloTela<IdentidadeTrabalho>
     {
-        // A grade da tela tem altura máxima 550; o cabeçalho e cada linha (a célula de prioridade)
-        // têm 75: cabem 6 linhas.
+        // The screen's grid has a maximum height of 550; the header and each row (the priority cell)
+        // are 75 high: 6 rows fit.
         public const int AlarmesPorPagina = 6;
 
         private readonly RepositorioTrabalhos trabalhos;
@@ -41,10 +41,10 @@ namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.
             UltimaPaginaAlarmesCommand = new SynchronizedCommand(() => MostrarPagina(TotalPaginaAlarmesGuia));
         }
 
-        /// <summary>Todos os tipos, e depois cada tipo de alarme do trabalho.</summary>
+        /// <summary>All types, then each alarm type of the work.</summary>
         public ObservableCollection<string> Opcoes { get; } = new();
 
-        /// <summary>O tipo mostrado; nulo ou a primeira opção mostram todos. A página fica onde pode.</summary>
+        /// <summary>The type shown; null or the first option shows all. The page stays where it can.</summary>
         public string? TipoAlarmeSelected
         {
             get => tipoAlarmeSelected;
@@ -59,7 +59,7 @@ namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.
 
         public ObservableCollection<AlarmeGuia> ListaAlarmesGuia { get; } = new();
 
-        /// <summary>De 1 ao total; 0 quando nenhum alarme passa no filtro.</summary>
+        /// <summary>From 1 to the total; 0 when no alarm passes the filter.</summary>
         public int PaginaAtual { get => paginaAtual; private set => Definir(ref paginaAtual, value); }
 
         public int TotalPaginaAlarmesGuia { get => totalPaginaAlarmesGuia; private set => Definir(ref totalPaginaAlarmesGuia, value); }
@@ -97,8 +97,8 @@ namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.
         }
 
         /// <summary>
-        /// Ordena todos os alarmes filtrados pela propriedade de AlarmeGuia que a coluna nomeia e volta
-        /// à página 1; a mesma coluna outra vez inverte a ordem. Um nome sem propriedade não ordena.
+        /// Sorts all filtered alarms by the AlarmeGuia property that the column names and goes back
+        /// to page 1; the same column again reverses the order. A name with no property does not sort.
         /// </summary>
         public void Ordenar(string coluna)
         {
@@ -132,7 +132,7 @@ namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.
             filtrados = (decrescente ? filtrados.OrderByDescending(propriedade.GetValue) : filtrados.OrderBy(propriedade.GetValue)).ToList();
         }
 
-        /// <summary>Mostra a página pedida, ou a primeira ou a última quando ela passa delas.</summary>
+        /// <summary>Shows the requested page, or the first or the last when it lies beyond them.</summary>
         private void MostrarPagina(int pagina)
         {
             TotalPaginaAlarmesGuia = (filtrados.Count + AlarmesPorPagina - 1) / AlarmesPorPagina;

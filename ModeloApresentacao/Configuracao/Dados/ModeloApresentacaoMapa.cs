@@ -13,12 +13,12 @@ using Solribex.Maquina.Trabalhos;
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Dados
 {
     /// <summary>
-    /// Mapa de um trabalho: a trilha colorida pela distância à linha, os dados da operação e a
-    /// legenda, que só vale no mapa depois de aplicada.
+    /// A work's map: the track colored by its distance from the line, the operation data and the
+    /// legend, which takes effect on the map only once applied.
     /// </summary>
     public class ModeloApresentacaoMapa : Notificador, IModeloTela<IdentidadeTrabalho>
     {
-        // Legenda de partida (cm): verde até a mínima, amarelo até a máxima, vermelho acima dela.
+        // Starting legend (cm): green up to the minimum, yellow up to the maximum, red above it.
         private const float DistanciaMinimaInicial = 10;
         private const float DistanciaMaximaInicial = 20;
 
@@ -43,7 +43,7 @@ namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.
             AlterarLegendaCommand = new SynchronizedCommand(AlterarLegenda);
         }
 
-        /// <summary>O mapa da tela, que se entrega ao modelo; recebe então a trilha e a legenda.</summary>
+        /// <summary>The screen's map, handed to the model; it then receives the track and the legend.</summary>
         public IMapa? Mapa
         {
             get => mapa;
@@ -56,10 +56,10 @@ namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.
             }
         }
 
-        /// <summary>km/h, a média dos pontos da trilha.</summary>
+        /// <summary>km/h, the average over the track's points.</summary>
         public double Velocidade { get => velocidade; set => Definir(ref velocidade, value); }
 
-        /// <summary>m, o comprimento da trilha.</summary>
+        /// <summary>m, the length of the track.</summary>
         public double Distancia { get => distancia; set => Definir(ref distancia, value); }
 
         /// <summary>cm</summary>
@@ -88,7 +88,7 @@ namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.
             }
         }
 
-        /// <summary>Os limites diferem dos que o mapa usa, e a mínima fica abaixo da máxima.</summary>
+        /// <summary>The limits differ from the ones the map uses, and the minimum is below the maximum.</summary>
         public bool PodeAlterarLegenda =>
             (DistanciaMinima != minimaAplicada || DistanciaMaxima != maximaAplicada) && DistanciaMinima < DistanciaMaxima;
 

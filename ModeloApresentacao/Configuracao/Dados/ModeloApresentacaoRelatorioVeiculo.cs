@@ -8,7 +8,7 @@ using Solribex.Maquina.Trabalhos;
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Dados
 {
     /// <summary>
-    /// Indicadores de um trabalho: seus tempos, com a parte de cada um no total, área e velocidades.
+    /// A work's indicators: its times, with each one's share of the total, area and speeds.
     /// </summary>
     public class ModeloApresentacaoRelatorioVeiculo : Notificador, IModeloTela<IdentidadeTrabalho>
     {
@@ -45,7 +45,7 @@ namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.
             PorcentagemParado = Porcentagem(parado, total);
         }
 
-        /// <summary>A parte de um tempo no total, de 0 a 100; 0 quando o total é 0.</summary>
+        /// <summary>A time's share of the total, from 0 to 100; 0 when the total is 0.</summary>
         private static double Porcentagem(double tempo, double total) => total == 0 ? 0 : tempo / total * 100;
     }
 }

@@ -7,7 +7,7 @@ using Solribex.Maquina.Mensagens.ModuloCapacidade.Trabalhos.Dados;
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Dados
 {
     /// <summary>
-    /// Seleção dos relatórios de um trabalho: indicadores, mapa ou alarmes do mesmo trabalho.
+    /// Report selection for a work: indicators, map or alarms of that same work.
     /// </summary>
     public class ModeloApresentacaoSelecaoRelatorios : Notificador, IModeloTela<IdentidadeTrabalho>
     {

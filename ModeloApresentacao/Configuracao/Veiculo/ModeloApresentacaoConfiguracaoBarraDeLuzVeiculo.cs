@@ -8,7 +8,7 @@ using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo;
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Veiculo
 {
     /// <summary>
-    /// Distância entre os leds e de realinhamento da barra de luz, lidas do controlador e gravadas nele.
+    /// The light bar's distance between LEDs and realignment distance, read from the controller and saved to it.
     /// </summary>
     public class ModeloApresentacaoConfiguracaoBarraDeLuzVeiculo : Notificador, IModeloTela<Void>
     {
@@ -62,7 +62,7 @@ namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.
             PodeSalvar = false;
         }
 
-        /// <summary>Grava as duas distâncias e mostra o pop-up de sucesso, ou o de erro quando o controlador recusa.</summary>
+        /// <summary>Saves both distances and shows the success pop-up, or the error one when the controller refuses.</summary>
         private async Task Salvar()
         {
             var entreLeds = DistanciaEntreLeds;

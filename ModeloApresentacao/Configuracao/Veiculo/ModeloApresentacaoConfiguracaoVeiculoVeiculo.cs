@@ -10,7 +10,7 @@ using Solribex.Maquina.Controladores.ModeloAplicacao.Veiculo;
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Veiculo
 {
     /// <summary>
-    /// Velocidades máxima e mínima do veículo, lidas do controlador e gravadas nele.
+    /// The vehicle's maximum and minimum speeds, read from the controller and saved to it.
     /// </summary>
     public class ModeloApresentacaoConfiguracaoVeiculoVeiculo : Notificador, IModeloTela<Void>
     {
@@ -60,7 +60,7 @@ namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.
             SalvarHabilitado = false;
         }
 
-        /// <summary>Grava as duas velocidades no controlador; devolve se ele as aceitou.</summary>
+        /// <summary>Saves both speeds to the controller; returns whether it accepted them.</summary>
         public async Task<bool> SalvarParametros()
         {
             var maxima = VelocidadeMaxima;

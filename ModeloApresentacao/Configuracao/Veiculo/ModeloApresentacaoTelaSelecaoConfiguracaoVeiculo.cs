@@ -7,7 +7,7 @@ using Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados;
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Veiculo
 {
     /// <summary>
-    /// Menu de configuração do veículo: veículo, seções, barra de luz e GPS.
+    /// Vehicle configuration menu: vehicle, sections, light bar and GPS.
     /// </summary>
     public class ModeloApresentacaoTelaSelecaoConfiguracaoVeiculo : Notificador, IModeloTela<IdentidadeTipoControlador[]>
     {

@@ -7,11 +7,11 @@ using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Conf
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Veiculo
 {
     /// <summary>
-    /// Menu do GPS: deslocamento horizontal da antena (tela do programa principal) e informações do GPS.
+    /// GPS menu: the antenna's horizontal offset (a host program screen) and GPS information.
     /// </summary>
     public class ModeloApresentacaoTelaSelecaoConfiguracaoVeiculoGps : Notificador
     {
-        /// <summary>Nome, para o programa principal, da sua tela de deslocamento horizontal.</summary>
+        /// <summary>The host program's name for its horizontal offset screen.</summary>
         public const string TelaDeslocamentoHorizontal = "DeslocamentoHorizontal";
 
         public ModeloApresentacaoTelaSelecaoConfiguracaoVeiculoGps(IServicoNavegacao navegacao)

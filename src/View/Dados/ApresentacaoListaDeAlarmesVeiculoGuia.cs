@@ -12,15 +12,15 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View.
 {
 	public partial class ApresentacaoListaDeAlarmesVeiculoGuia : UserControl<ModeloApresentacaoListaDeAlarmesVeiculoGuia, IdentidadeTrabalho, Void>
 	{
-		/// <summary>Outro tipo de alarme escolhido: a lista recomeça na primeira página.</summary>
+		/// <summary>Another alarm type chosen: the list starts again at the first page.</summary>
 		private void SelectingTipoAlarme_OnSelectionChanged(object? sender, Avalonia.Controls.SelectionChangedEventArgs e)
 		{
 			ModeloApresentacao?.PrimeiraPaginaAlarmesCommand.Execute(null);
 		}
 
 		/// <summary>
-		/// A grade só tem a página atual: a ordem, que vale para todos os alarmes filtrados, é feita
-		/// pelo modelo, e a grade não ordena a página por si.
+		/// The grid only holds the current page: the order, which applies to all the filtered alarms, is made
+		/// by the model, and the grid does not sort the page by itself.
 		/// </summary>
 		private void DataGrid_OnSorting(object? sender, Avalonia.Controls.DataGridColumnEventArgs e)
 		{

@@ -6,7 +6,7 @@ using Solribex.Maquina.Controlador;
 namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.View.Gps;
 
 /// <summary>
-/// O estado do GPS do controlador em texto, um cartão por conversor; sem estado, o cartão fica vazio.
+/// The controller's GPS status as text, one card per converter; with no status, the card stays empty.
 /// </summary>
 public static class ConvertersGuia
 {
@@ -46,10 +46,10 @@ public static class ConvertersGuia
     public static readonly IValueConverter StatusControladorToVelocidadeConverter =
         new ConversorStatus((s, c) => string.Format(c, "{0:0.0} km/h", s.Velocidade));
 
-    /// <summary>Graus decimais em graus, minutos e segundos (centésimos), com o hemisfério: o positivo, ou o negativo.</summary>
+    /// <summary>Decimal degrees as degrees, minutes and seconds (hundredths), with the hemisphere: the positive one, or the negative one.</summary>
     private static string GrausMinutosSegundos(double graus, string positivo, string negativo, CultureInfo cultura)
     {
-        // Arredonda antes de dividir, para que 59,999" não apareça como 60,00".
+        // Rounds before dividing, so that 59.999" does not show as 60.00".
         var centesimos = (long)Math.Round(Math.Abs(graus) * 360000, MidpointRounding.AwayFromZero);
         var segundos = centesimos % 6000 / 100.0;
         var minutos = centesimos / 6000 % 60;

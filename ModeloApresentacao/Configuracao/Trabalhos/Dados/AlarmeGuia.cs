@@ -3,7 +3,7 @@ using System;
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Veiculo.Configuracao.Trabalhos.Dados
 {
     /// <summary>
-    /// Um alarme na lista de alarmes; as colunas da lista ordenam pelos nomes destas propriedades.
+    /// An alarm in the alarm list; the list's columns sort by the names of these properties.
     /// </summary>
     public class AlarmeGuia
     {
