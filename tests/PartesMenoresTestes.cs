@@ -22,7 +22,7 @@ public class PartesMenoresTestes
 {
     private class Modo
     {
-        public int Valor { get; set; }
+        public int? Valor { get; set; }
         public object? Primeiro { get; set; }
         public object? Segundo { get; set; }
     }
@@ -38,6 +38,9 @@ public class PartesMenoresTestes
 
         Assert.Equal(marcado, botao.IsChecked);
         botao.IsChecked = true;
+        Assert.Equal(2, modo.Valor);
+        // Another button of the group chosen: this one is unchecked and leaves the mode alone.
+        botao.IsChecked = false;
         Assert.Equal(2, modo.Valor);
     }
 

@@ -111,6 +111,7 @@ public partial class NavegacaoComBarraDireitaGuia3D : UserControl<ModeloApresent
             
             ExibirRealinharBordadura = false;
             ExibirManobra = false;
+            exibirOcultarManobra = false;
             RestarCloseTimer();
 
         }
@@ -141,6 +142,7 @@ public partial class NavegacaoComBarraDireitaGuia3D : UserControl<ModeloApresent
         ExibirRealinharBordadura = true;
         
         ExibirManobra = false;
+        exibirOcultarManobra = false;
         ExibirRealinharLinhas = false;
         RestarCloseTimer();
         return Task.CompletedTask;

@@ -25,12 +25,12 @@ public class BoolGroupButtonConverter : IValueConverter
             return null;
 
         // Only the button being checked writes its number back. Unchecking a button, or a
-        // parameter that is not an integer, returns null.
+        // parameter that is not an integer, leaves the source unchanged.
         if (int.TryParse(strValue, out var intValue) && isChecked)
         {
             return intValue; 
         }
 
-        return null;
+        return BindingOperations.DoNothing;
     }
 }

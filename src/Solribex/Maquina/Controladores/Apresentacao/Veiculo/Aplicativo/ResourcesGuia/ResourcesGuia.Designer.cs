@@ -29,7 +29,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Aplicativo.Resourc
         public static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.ResourcesGuia.Resources" +
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Solribex.Maquina.Controladores.Apresentacao.Veiculo.Aplicativo.ResourcesGuia.Resources" +
                             "Guia", typeof(ResourcesGuia).Assembly);
                     resourceMan = temp;
                 }
