@@ -65,7 +65,7 @@ public class AlarmesTestes
         janela.Clicar(tela.GetVisualDescendants().OfType<VButton>().Single(b => b.Command == modelo.ProximaPaginaAlarmesCommand));
 
         Assert.Equal($"{StringsVeiculo.Page} 2 {StringsVeiculo.of} 3", TextoPagina(tela));
-        Assert.Equal(6, modelo.ListaAlarmesGuia.Count);
+        Assert.Equal(ModeloApresentacaoListaDeAlarmesVeiculoGuia.AlarmesPorPagina, modelo.ListaAlarmesGuia.Count);
         Assert.Empty(modelo.ListaAlarmesGuia.Intersect(primeira));
     }
 
@@ -103,7 +103,7 @@ public class AlarmesTestes
 
         var celulas = tela.GetVisualDescendants().OfType<ApresentacaoAnimacaoPrioridadeAlarmeVeiculoGuia>().ToList();
 
-        Assert.Equal(6, celulas.Count);
+        Assert.Equal(ModeloApresentacaoListaDeAlarmesVeiculoGuia.AlarmesPorPagina, celulas.Count);
         Assert.All(celulas, celula =>
         {
             var prioridade = (int)celula.DataContext!;

@@ -74,10 +74,10 @@ public partial class NavegacaoComBarraDireitaGuia3D : UserControl<ModeloApresent
     /// </summary>
     private Task FuncaoMostrarBordadura()
     {
-        var indexOfOcultarButton = BotoesShownMenuDireita.IndexOf(BotoesMenuDireita[menuDireitoIndexDictionary["MostrarBordadura"]]);
-        if (indexOfOcultarButton >= 0)
+        var indexOfMostrarButton = BotoesShownMenuDireita.IndexOf(BotoesMenuDireita[menuDireitoIndexDictionary["MostrarBordadura"]]);
+        if (indexOfMostrarButton >= 0)
         {
-            BotoesShownMenuDireita[indexOfOcultarButton] = BotoesMenuDireita[menuDireitoIndexDictionary["OcultarBordadura"]];
+            BotoesShownMenuDireita[indexOfMostrarButton] = BotoesMenuDireita[menuDireitoIndexDictionary["OcultarBordadura"]];
             ModeloApresentacao.ModeloAplicacaoControladorVeiculoGuia.ComandoMostrarEsconderBordadura.Execute(true);
         }
 
@@ -89,10 +89,10 @@ public partial class NavegacaoComBarraDireitaGuia3D : UserControl<ModeloApresent
     /// </summary>
     private Task FuncaoOcultarBordadura()
     {
-        var indexOfMostrarButton = BotoesShownMenuDireita.IndexOf(BotoesMenuDireita[menuDireitoIndexDictionary["OcultarBordadura"]]);
-        if (indexOfMostrarButton >= 0)
+        var indexOfOcultarButton = BotoesShownMenuDireita.IndexOf(BotoesMenuDireita[menuDireitoIndexDictionary["OcultarBordadura"]]);
+        if (indexOfOcultarButton >= 0)
         {
-            BotoesShownMenuDireita[indexOfMostrarButton] = BotoesMenuDireita[menuDireitoIndexDictionary["MostrarBordadura"]];
+            BotoesShownMenuDireita[indexOfOcultarButton] = BotoesMenuDireita[menuDireitoIndexDictionary["MostrarBordadura"]];
             ModeloApresentacao.ModeloAplicacaoControladorVeiculoGuia.ComandoMostrarEsconderBordadura.Execute(false);
         }
         
@@ -112,7 +112,7 @@ public partial class NavegacaoComBarraDireitaGuia3D : UserControl<ModeloApresent
             ExibirRealinharBordadura = false;
             ExibirManobra = false;
             exibirOcultarManobra = false;
-            RestarCloseTimer();
+            RestartCloseTimer();
 
         }
         else
@@ -144,7 +144,7 @@ public partial class NavegacaoComBarraDireitaGuia3D : UserControl<ModeloApresent
         ExibirManobra = false;
         exibirOcultarManobra = false;
         ExibirRealinharLinhas = false;
-        RestarCloseTimer();
+        RestartCloseTimer();
         return Task.CompletedTask;
     }
 
@@ -167,7 +167,7 @@ public partial class NavegacaoComBarraDireitaGuia3D : UserControl<ModeloApresent
             exibirOcultarManobra = true;
             ExibirRealinharBordadura = false;
             ExibirRealinharLinhas = false;
-            RestarCloseTimer();
+            RestartCloseTimer();
         }
         else
         {
@@ -444,8 +444,7 @@ public partial class NavegacaoComBarraDireitaGuia3D : UserControl<ModeloApresent
             var indexOfButtonToRemove = BotoesShownMenuDireita.IndexOf(BotoesMenuDireita[menuDireitoIndexDictionary["PausarBordadura"]]);
             if (indexOfButtonToRemove >= 0)
             {
-                var buttonToReplace = BotoesMenuDireita[menuDireitoIndexDictionary["PausadaBordadura"]];
-                BotoesShownMenuDireita[indexOfButtonToRemove] = buttonToReplace;
+                BotoesShownMenuDireita[indexOfButtonToRemove] = BotoesMenuDireita[menuDireitoIndexDictionary["PausadaBordadura"]];
                 ModeloApresentacao.ModeloAplicacaoControladorVeiculoGuia.ComandoPausarGravacao.Execute(null);
             }
         }
@@ -466,8 +465,7 @@ public partial class NavegacaoComBarraDireitaGuia3D : UserControl<ModeloApresent
             var indexOfButtonToRemove = BotoesShownMenuDireita.IndexOf(BotoesMenuDireita[menuDireitoIndexDictionary["PausadaBordadura"]]);
             if (indexOfButtonToRemove >= 0)
             {
-                var buttonToReplace = BotoesMenuDireita[menuDireitoIndexDictionary["PausarBordadura"]];
-                BotoesShownMenuDireita[indexOfButtonToRemove] = buttonToReplace;
+                BotoesShownMenuDireita[indexOfButtonToRemove] = BotoesMenuDireita[menuDireitoIndexDictionary["PausarBordadura"]];
                 ModeloApresentacao.ModeloAplicacaoControladorVeiculoGuia.ComandoPausarGravacao.Execute(null);
             }
         }
@@ -704,7 +702,7 @@ public partial class NavegacaoComBarraDireitaGuia3D : UserControl<ModeloApresent
     /// Stop followed by Start restarts the countdown from zero instead of keeping the time already
     /// elapsed.
     /// </summary>
-    private void RestarCloseTimer()
+    private void RestartCloseTimer()
     {
         closeMenuTimer.Stop();
         closeMenuTimer.Start();
@@ -713,7 +711,7 @@ public partial class NavegacaoComBarraDireitaGuia3D : UserControl<ModeloApresent
 
     private void ButtonClickedRestartCloseTimer(object sender, RoutedEventArgs e)
     {
-        RestarCloseTimer();
+        RestartCloseTimer();
     }
     #endregion
 

@@ -7,7 +7,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.Compo
 
 public partial class NavegacaoComBarraDireitaGuia3D : Solribex.Apresentacao.Avalonia.Preview.UserControl<ModeloApresentacaoBarraDireitaGuia3D, Void, Void>, INotifyPropertyChanged
 {
-    private void InputElement_OnPointerPressed(object? sender, PointerPressedEventArgs e)
+    private void Mapa_OnPointerPressed(object? sender, PointerPressedEventArgs e)
     {
         // The check skips the setter when the menu is already closed, so a press on the view with
         // no menu open changes nothing.
@@ -19,7 +19,7 @@ public partial class NavegacaoComBarraDireitaGuia3D : Solribex.Apresentacao.Aval
     /// <summary>
     /// The realign action lives behind FuncaoRealinharMenu; this handler only forwards the click.
     /// </summary>
-    private void Button_OnClick(object? sender, RoutedEventArgs e)
+    private void RealinharLinhas_OnClick(object? sender, RoutedEventArgs e)
     {
         FuncaoRealinharMenu();
     }

@@ -12,9 +12,9 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.Compo
 
 public partial class NavegacaoComBarraDireitaGuia3D : UserControl<ModeloApresentacaoBarraDireitaGuia3D, Void, Void>, System.ComponentModel.INotifyPropertyChanged
 {
-    private partial class XamlClosure_2
+    private partial class ModelosListaLinhasAb
     {
-        public static object Build_9(System.IServiceProvider param)
+        public static object CriarPainel(System.IServiceProvider param)
         {
             StackPanel painel = new StackPanel();
             // Template priority lets a value set directly on the panel override this spacing of 7.
@@ -22,7 +22,7 @@ public partial class NavegacaoComBarraDireitaGuia3D : UserControl<ModeloApresent
             return painel;
         }
 
-        public static object Build_10(System.IServiceProvider param)
+        public static object CriarItem(System.IServiceProvider param)
         {
             // Negative margins make the 560×50 tile reach 10 px past each side of its slot and 5
             // px past the top and bottom. Both brush colours are fully opaque ARGB values.

@@ -208,7 +208,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Veiculo.Configuracao.Compo
             this.BotoesMenuDireita.Add(new BotaoDireitaInfo3D("CurvaAbMenu", FuncaoCurvaAbMenu, ButtonIconPaths.CurvaAb, "AB", "65, 85, 0, 0", 30, "0, 0, 20, 20", 71, 83));
             this.BotoesMenuDireita.Add(new BotaoDireitaInfo3D("RetaAbMenu", FuncaoRetaAbMenu, ButtonIconPaths.RetaAb, "AB", "65, 85, 0, 0", 30, "0, 0, 20, 20", 52, 72));
             this.BotoesMenuDireita.Add(new BotaoDireitaInfo3D("CurvaLivreMenu", FuncaoCurvaLivreMenu, ButtonIconPaths.CurvaLivre, StringsVeiculo.Livre, "0, 85, 0, 0", 30, "0, 0, 0, 25", 78, 56));
-            this.BotoesMenuDireita.Add(new BotaoDireitaInfo3D("PopupGerenciarAb", FuncaoPopupGerenciarAb, ButtonIconPaths.GerenciarLindas, "", "", 30, "", 57, 60));
+            this.BotoesMenuDireita.Add(new BotaoDireitaInfo3D("PopupGerenciarAb", FuncaoPopupGerenciarAb, ButtonIconPaths.GerenciarLinhas, "", "", 30, "", 57, 60));
             // The curve and straight point buttons share FuncaoMarcarPontoA and
             // FuncaoMarcarPontoB. The line type is chosen earlier, when the sub-menu opens.
             this.BotoesMenuDireita.Add(new BotaoDireitaInfo3D("MarcarPontoACurva", FuncaoMarcarPontoA, ButtonIconPaths.CurvaAb, "A", "", 60, "70, 70, 0, 0", 31, 35));

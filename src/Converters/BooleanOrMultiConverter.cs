@@ -17,7 +17,7 @@ public sealed class BooleanOrMultiConverter : IMultiValueConverter
         // Values that are not bool, such as unset bindings, count as false. Any true flag makes
         // the result true.
         foreach (var v in values)
-            if (v is bool && (bool)v)
+            if (v is true)
                 return true;
 
         return false;
