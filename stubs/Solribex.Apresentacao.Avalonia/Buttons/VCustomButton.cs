@@ -225,19 +225,19 @@ public class VCustomButton : Button
 
     private void Atualizar()
     {
-        var p = IsPressed;
-        var s = !p && IsPointerOver;
-        moldura.Background = (p ? VPressedBackground : s ? VPointeroverBackground ?? VNormalBackground : VNormalBackground) ?? Brushes.Transparent;
-        moldura.BorderBrush = p ? VPressedBorderBrush ?? VNormalBorderBrush : VNormalBorderBrush;
+        var pressionado = IsPressed;
+        var ponteiroSobre = !pressionado && IsPointerOver;
+        moldura.Background = (pressionado ? VPressedBackground : ponteiroSobre ? VPointeroverBackground ?? VNormalBackground : VNormalBackground) ?? Brushes.Transparent;
+        moldura.BorderBrush = pressionado ? VPressedBorderBrush ?? VNormalBorderBrush : VNormalBorderBrush;
         moldura.BorderThickness = VBorderThickness;
         moldura.CornerRadius = CornerRadius;
         moldura.Padding = Padding;
         moldura.Opacity = IsEffectivelyEnabled ? 1 : 0.5;
-        VButton.MostrarIcone(icone, p ? VPressedIcon ?? VNormalIcon : VNormalIcon,
-            p ? VIconPressedForeground ?? VIconNormalForeground : s ? VPointeroverIconForeground ?? VIconNormalForeground : VIconNormalForeground,
+        VButton.MostrarIcone(icone, pressionado ? VPressedIcon ?? VNormalIcon : VNormalIcon,
+            pressionado ? VIconPressedForeground ?? VIconNormalForeground : ponteiroSobre ? VPointeroverIconForeground ?? VIconNormalForeground : VIconNormalForeground,
             VIconWidth, VIconHeight);
         VButton.MostrarTexto(texto, VText,
-            p ? VPressedTextForeground ?? VNormalTextForeground : s ? VPointoverTextForeground ?? VNormalTextForeground : VNormalTextForeground,
+            pressionado ? VPressedTextForeground ?? VNormalTextForeground : ponteiroSobre ? VPointoverTextForeground ?? VNormalTextForeground : VNormalTextForeground,
             VFontSize, VFontWeight);
         texto.Margin = VTextMargin;
         texto.VerticalAlignment = VTextVerticalAlignment;
